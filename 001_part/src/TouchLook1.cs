@@ -1,0 +1,50 @@
+using System;
+
+[Serializable]
+public class TouchLook1 : UnityEngine.MonoBehaviour
+{
+	public float sensitivityX = 5f;
+	public float sensitivityY = 5f;
+	public bool invertX;
+	public bool invertY;
+	public UnityEngine.GUITexture shootButton;
+	public UnityEngine.GUITexture joystickBasePosition;
+	public UnityEngine.GUITexture joystickMovePosition;
+	private UnityEngine.Vector2 delta;
+	private float rotationZ;
+	private float rotationX;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (UnityEngine.Input.touches.Length > 0)
+		{
+			int i = 0;
+			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+
+			for (int ix = touches.Length; i < ix; i++)
+			{
+				if (touches[i].phase == UnityEngine.TouchPhase.Moved)
+				{
+					if (! shootButton.HitTest(touches[i].position) && ! joystickMovePosition.HitTest(touches[i].position) && ! joystickBasePosition.HitTest(touches[i].position))
+					{
+						UnityEngine.Vector2 vector = touches[i].deltaPosition;
+						delta = vector;
+						rotationZ = delta.x * sensitivityX * UnityEngine.Time.deltaTime;
+						rotationZ = (! invertX) ? rotationZ : -rotationZ;
+						rotationX = delta.y * sensitivityY * UnityEngine.Time.deltaTime;
+						rotationX = (! invertY) ? -rotationX : rotationX;
+						transform.localEulerAngles = transform.localEulerAngles + new UnityEngine.Vector3(rotationX, rotationZ, 0f);
+					}
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

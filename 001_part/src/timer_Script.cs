@@ -1,0 +1,154 @@
+using System;
+using UnityScript.Lang;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using Boo.Lang;
+[Serializable]
+public class timer_Script : MonoBehaviour
+{
+	private float startTime;
+
+	[NonSerialized]
+	public static int restSeconds;
+
+	private int roundedRestSeconds;
+
+	private int displaySeconds;
+
+	private int displayMinutes;
+
+	private string text;
+
+	[NonSerialized]
+	public static bool timerFlag = true;
+
+	public int countDownSeconds;
+
+	public bool AdCalled;
+
+	private float originalWidth = 2048f;
+
+	private float originalHeight = 1536f;
+
+	private Vector3 scale;
+
+	public GUIStyle labelFont;
+
+	public GameObject PauseGameobject;
+
+	public virtual void Awake()
+	{
+		int length = PlayerPrefs.GetInt("levelNo");
+
+		if (length == 1)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 2)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 3)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 4)
+		{
+			this.startTime = Time.time + (float)50;
+		}
+		else if (length == 5)
+		{
+			this.startTime = Time.time + (float)50;
+		}
+		else if (length == 6)
+		{
+			this.startTime = Time.time + (float)45;
+		}
+		else if (length == 7)
+		{
+			this.startTime = Time.time + (float)45;
+		}
+		else if (length == 8)
+		{
+			this.startTime = Time.time + (float)40;
+		}
+		else if (length == 9)
+		{
+			this.startTime = Time.time + (float)35;
+		}
+		else if (length == 10)
+		{
+			this.startTime = Time.time + (float)30;
+		}
+		else if (length == 11)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 12)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 13)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 14)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+		else if (length == 15)
+		{
+			this.startTime = Time.time + (float)60;
+		}
+	}
+
+	public virtual void start()
+	{
+		this.PauseGameobject = GameObject.Find("pauseController");
+	}
+
+	public virtual void OnGUI()
+	{
+		scale.x = Screen.width / this.originalWidth;
+		scale.y = Screen.height / this.originalHeight;
+		scale.z = (float)1;
+		Matrix4x4 matrix = GUI.matrix;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
+		GUI.skin.button.fontSize = 30;
+		float num = Time.time - this.startTime;
+		timer_Script.restSeconds = (int)(this.countDownSeconds - num);
+
+		if (timer_Script.restSeconds == 60)
+		{
+			MonoBehaviour.print((object)"One Minute Left");
+		}
+
+		if (timer_Script.restSeconds == 0)
+		{
+			Debug.Log("Level Failed");
+
+			if (!this.AdCalled)
+			{
+				PlayerPrefs.SetInt("HeyZapCaller", 1);
+				PlayerPrefs.Save();
+				this.AdCalled = true;
+			}
+
+			deersMovementScript.stringForHuntComplete = "Hunt Failed";
+			deersMovementScript.disableNextButton = false;
+			shooting_Script.huntStatus = false;
+			deersMovementScript.resultingCash = deersMovementScript.reward + deersMovementScript.cashForLegShot + deersMovementScript.cashForBodyShot + deersMovementScript.cashForHeadShot;
+		}
+
+		roundedRestSeconds = Mathf.CeilToInt((float)restSeconds);
+		this.displaySeconds = roundedRestSeconds % 60;
+		this.displayMinutes = roundedRestSeconds / 60;
+		this.text = string.Format("{0:00}:{1:00}", this.displayMinutes, this.displaySeconds);
+		GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 770, scale.y + this.originalHeight / 2 - 600, (float)200, (float)200), this.text, labelFont);
+		GUI.matrix = matrix;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
