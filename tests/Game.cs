@@ -6,7 +6,10 @@ using Xunit;
 // The scripts and the stand-in keep static state: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Runs the example as a user does: a start scene, a prefs file and typed commands.</summary>
+/// <summary>
+/// Runs the example as a user does: from the main menu, which holds the kept objects, to the scene
+/// named, with a prefs file and typed commands.
+/// </summary>
 public static class Game
 {
 	public static string Run(string scene, string commands, string prefs = "")
@@ -18,7 +21,7 @@ public static class Game
 		Console.SetOut(output);
 		try
 		{
-			Program.Run(scene, new StringReader(commands.Replace(';', '\n')));
+			Program.Run("mainMenuScene", new StringReader(((scene == "mainMenuScene" ? "" : "load " + scene + ";") + commands).Replace(';', '\n')));
 		}
 		finally
 		{
