@@ -19,7 +19,7 @@ public class firebutton : MonoBehaviour
 				if (btnpressed) {
 					if (Time.time > nextFire) {
 						// send a message when fireButton is clicked
-						GameObject.Find("Main Camera").GetComponent("shooting_Script").SendMessage("instentiateBulletForFire()");
+						GameObject.Find("Main Camera").GetComponent("shooting_Script").SendMessage("instentiateBulletForFire");
 						Debug.Log("ButtonGUI Clicked");
 					}
 				}

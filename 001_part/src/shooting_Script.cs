@@ -412,13 +412,21 @@ public class shooting_Script : MonoBehaviour
 		}
 		else if (length == 1)
 		{
+			this.selectGun[0].SetActive(false);
+			SendMessage("onReload");
+			bullet_Script.magzinCounter = 5;
+			yield return new WaitForSeconds((float)2);
+			this.selectGun[0].SetActive(true);
+		}
+		else if (length == 2)
+		{
 			this.selectGun[1].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
 			yield return new WaitForSeconds((float)2);
 			this.selectGun[1].SetActive(true);
 		}
-		else if (length == 2)
+		else if (length == 3)
 		{
 			this.selectGun[2].SetActive(false);
 			SendMessage("onReload");
@@ -426,21 +434,13 @@ public class shooting_Script : MonoBehaviour
 			yield return new WaitForSeconds((float)2);
 			this.selectGun[2].SetActive(true);
 		}
-		else if (length == 3)
+		else if (length == 4)
 		{
 			this.selectGun[3].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
 			yield return new WaitForSeconds((float)2);
 			this.selectGun[3].SetActive(true);
-		}
-		else if (length == 4)
-		{
-			this.selectGun[4].SetActive(false);
-			SendMessage("onReload");
-			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
-			this.selectGun[4].SetActive(true);
 		}
 		this.reloadBackground[0].SetActive(false);
 		this.reloadBackground[1].SetActive(false);
