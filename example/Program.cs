@@ -21,6 +21,12 @@ public static class Program
 		Host.Reset();
 		Scenes.Register();
 		Host.LoadScene(startScene);
+		Read(commands);
+	}
+
+	/// <summary>Runs the commands on the game as it stands, then saves PlayerPrefs as the player does when it ends.</summary>
+	public static void Read(TextReader commands)
+	{
 		string line;
 		while (!Host.QuitRequested && (line = commands.ReadLine()) != null)
 		{

@@ -153,7 +153,201 @@ public static class Scenes
 		h.goToLevelSkin = Skin("goToLevelSkin", "goToLevel", "back");
 	}
 
+	/// <summary>The deer, each at its angle from straight ahead of the hunter, 30 units away.</summary>
+	private static readonly (string name, string tag, float angle)[] Deer =
+	{
+		("brown1", "brownDeer1", 0), ("brown2", "brownDeer2", 20), ("brown3", "brownDeer3", -20), ("brown4", "brownDeer4", 40),
+		("black1", "blackDeer1", -40), ("blak1", "blackDeer1", 10), ("black2", "blackDeer2", -10),
+		("white1", "whiteDeer1", 30), ("white2", "whiteDeer2", -30),
+	};
+
+	/// <summary>The deer of each level, in the order deersMovementScript.checkforCurrentDeerHit gives them slots.</summary>
+	private static readonly string[][] LevelDeer =
+	{
+		new[] { "brown1", "brown2" }, new[] { "brown1", "brown2", "brown3" }, new[] { "black1", "brown1", "brown2" },
+		new[] { "black2", "blak1" }, new[] { "blak1", "brown1" }, new[] { "black2", "blak1", "brown1" },
+		new[] { "brown1", "white1" }, new[] { "blak1", "white1" }, new[] { "blak1", "white1", "white2" },
+		new[] { "blak1", "brown1", "white1" }, new[] { "blak1", "brown1", "brown2", "white1" },
+		new[] { "black2", "blak1", "brown1", "white1" }, new[] { "black2", "blak1", "white1", "white2" },
+		new[] { "brown1", "brown2", "white1", "white2" }, new[] { "brown1", "brown2", "brown3", "brown4" },
+	};
+
+	private static Animation Animations(GameObject go, params string[] clips)
+	{
+		Animation a = go.AddComponent<Animation>();
+		foreach (string clip in clips)
+			a.AddClip(new AnimationClip(), clip);
+		return a;
+	}
+
+	private static GameObject Deer1(string name, string tag, float angle)
+	{
+		float a = angle * Mathf.Deg2Rad;
+		GameObject deer = Obj(name, null, new Vector3(30 * (float)Math.Sin(a), 0, 30 * (float)Math.Cos(a)), tag);
+		deer.AddComponent<Rigidbody>();
+		deer.AddComponent<iamdie>();
+		Animations(deer, "walk", "run", "die");
+		// Legs, body and head lie in height bands of their own, the head ahead of the body.
+		foreach (var (part, center, radius) in new[] { ("legs", new Vector3(0, 0.5f, 0), 0.4f), ("upperBody", new Vector3(0, 1.2f, 0), 0.6f), ("headshot", new Vector3(0, 2f, 0.7f), 0.3f) })
+		{
+			SphereCollider c = Obj(part, deer.transform, center, part).AddComponent<SphereCollider>();
+			c.radius = radius;
+		}
+		deer.SetActive(false);
+		return deer;
+	}
+
+	/// <summary>A level's loop of waypoints on a circle around the hunter, turned by the level.</summary>
+	private static Transform[] Route(Transform parent, int level, int count, float radius)
+		=> Enumerable.Range(0, count).Select(i =>
+		{
+			float a = (level * 20 + i * 360f / count) * Mathf.Deg2Rad;
+			return Obj("level" + level + "Point" + i, parent, new Vector3(radius * (float)Math.Sin(a), 0, radius * (float)Math.Cos(a))).transform;
+		}).ToArray();
+
 	private static void GamePlay()
 	{
+		GameObject player = Obj("player");
+		player.AddComponent<CharacterController>();
+		player.AddComponent<playermove>();
+		GameObject cameraObject = Obj("Main Camera", player.transform, new Vector3(0, 1.6f, 0), "MainCamera");
+		Camera camera = cameraObject.AddComponent<Camera>();
+		shooting_Script shooting = cameraObject.AddComponent<shooting_Script>();
+		TriggerForSound sounds = cameraObject.AddComponent<TriggerForSound>();
+		cameraObject.AddComponent<AudioSource>();
+		cameraObject.AddComponent<AudioSource>();
+		TouchLook1 look = cameraObject.AddComponent<TouchLook1>();
+		hitPoint_Script hitPoint = cameraObject.AddComponent<hitPoint_Script>();
+		CameraZooming_Script zooming = cameraObject.AddComponent<CameraZooming_Script>();
+		timer_Script timer = cameraObject.AddComponent<timer_Script>();
+
+		GameObject[] guns = Enumerable.Range(1, 4).Select(i => Obj("gun" + i, cameraObject.transform, new Vector3(0.3f, -0.3f, 0.6f), "gun")).ToArray();
+		foreach (GameObject gun in guns)
+		{
+			gun.AddComponent<Renderer>();
+			gun.SetActive(false);
+		}
+		Obj("targetAim", cameraObject.transform, new Vector3(0, 0, 1)).AddComponent<Renderer>();
+		GameObject marker = Obj("targetPostion");
+		marker.AddComponent<Renderer>();
+		GameObject shot = Obj("shot");
+		shot.AddComponent<bullet_Script>().speed = 200;
+		shot.AddComponent<Rigidbody>();
+		Host.MakePrefab(shot);
+
+		GameObject movement = Obj("DeerMovement");
+		deersMovementScript deerScript = movement.AddComponent<deersMovementScript>();
+		Animations(movement, "idle");
+		Transform routes = Obj("waypoints").transform;
+		Transform[][] targets = Enumerable.Range(1, 15).Select(l => Route(routes, l, l <= 10 ? 6 : 12, l <= 10 ? 35 : 40)).ToArray();
+		deerScript.targetForLevel1 = targets[0];
+		deerScript.targetForLevel2 = targets[1];
+		deerScript.targetForLevel3 = targets[2];
+		deerScript.targetForLevel4 = targets[3];
+		deerScript.targetForLevel5 = targets[4];
+		deerScript.targetForLevel6 = targets[5];
+		deerScript.targetForLevel7 = targets[6];
+		deerScript.targetForLevel8 = targets[7];
+		deerScript.targetForLevel9 = targets[8];
+		deerScript.targetForLevel10 = targets[9];
+		deerScript.targetForLevel11 = targets[10];
+		deerScript.targetForLevel12 = targets[11];
+		deerScript.targetForLevel13 = targets[12];
+		deerScript.targetForLevel14 = targets[13];
+		deerScript.targetForLevel15 = targets[14];
+		var deer = Deer.ToDictionary(d => d.name, d => Deer1(d.name, d.tag, d.angle));
+		GameObject[][] levels = LevelDeer.Select(names => names.Select(n => deer[n]).ToArray()).ToArray();
+
+		GameObject pauseObject = Obj("pauseController");
+		PauseController_Script pause = pauseObject.AddComponent<PauseController_Script>();
+		GUITexture shootButton = Image("shootButton", null, 880, 60, 120, 120);
+		GUITexture selector = Image("shootButtonSelector", shootButton.transform, 880, 60, 120, 120);
+		selector.enabled = false;
+		GO_Shooting shooter = shootButton.gameObject.AddComponent<GO_Shooting>();
+		shooter.shootButton = shootButton;
+		shooter.shootButtonSelector = selector;
+		GUITexture fire = Image("fireButton", null, 880, 220, 100, 100);
+		fire.gameObject.AddComponent<firebutton>().fireButton = fire;
+		GameObject joystick = Obj("joystick");
+		look.joystickBasePosition = Image("joystickBase", joystick.transform, 30, 30, 160, 160);
+		look.joystickMovePosition = Image("joystickMove", joystick.transform, 80, 80, 60, 60);
+		look.shootButton = shootButton;
+		GameObject[] reload = { Image("reloadBackground1", null, 0, 0, 1024, 768).gameObject, Image("reloadBackground2", null, 412, 334, 200, 100).gameObject };
+		foreach (GameObject r in reload)
+			r.SetActive(false);
+		GameObject pauseButton = Image("pauseButton", null, 924, 668, 88, 94).gameObject;
+		GameObject background = Image("gamePlayBackground", null, 0, 0, 1024, 768).gameObject;
+		GameObject bgSound = Obj("backgroundSound");
+		bgSound.AddComponent<AudioSource>();
+		bgSound.SetActive(false);
+
+		GameObject animal = Obj("animal", null, new Vector3(5, 0, 10));
+		Animations(animal, "walk", "run", "die");
+		wayPoint_Script walker = animal.AddComponent<wayPoint_Script>();
+		walker.waypoints = new[] { new Vector3(5, 0, 14), new Vector3(9, 0, 14), new Vector3(9, 0, 10), new Vector3(5, 0, 10) }
+			.Select((p, i) => Obj("animalPoint" + (i + 1), null, p).transform).ToArray();
+		animal.AddComponent<animationScript>();
+
+		shooting.deerScript = deerScript;
+		shooting.shot = shot;
+		shooting.shotSpawn = Obj("shotSpawn", cameraObject.transform, new Vector3(0, 0, 0.5f)).transform;
+		shooting.fireRate = 0.7f;
+		shooting.aTexture = Tex("bullet");
+		shooting.aTextureSkin = Skin("bulletSkin", "button");
+		shooting.objectiveBackground = Tex("objectiveBackground");
+		shooting.hunterStatusTexture = Tex("hunterStatus");
+		shooting.startHunt = Style("startHunt");
+		shooting.labelFont = Style("objective");
+		shooting.menu = Style("menu");
+		shooting.replay = Style("replay");
+		shooting.next = Style("next");
+		shooting.resultlabel = Style("result");
+		shooting.objectivelabel = Style("reward");
+		shooting.headshotcashlabel = Style("headShotCash");
+		shooting.bodyshotcashlabel = Style("bodyShotCash");
+		shooting.legshotcashlabel = Style("legShotCash");
+		shooting.totalcashlabel = Style("totalCash");
+		shooting.labelForObjectives = Style("kills");
+		shooting.bgSound = bgSound;
+		shooting.selectGun = guns;
+		shooting.level1 = levels[0];
+		shooting.level2 = levels[1];
+		shooting.level3 = levels[2];
+		shooting.level4 = levels[3];
+		shooting.level5 = levels[4];
+		shooting.level6 = levels[5];
+		shooting.level7 = levels[6];
+		shooting.level8 = levels[7];
+		shooting.level9 = levels[8];
+		shooting.level10 = levels[9];
+		shooting.level11 = levels[10];
+		shooting.level12 = levels[11];
+		shooting.level13 = levels[12];
+		shooting.level14 = levels[13];
+		shooting.level15 = levels[14];
+		shooting.reloadBackground = reload;
+		shooting.objectWithShootingScript = shooting.objectWithZoomingScript = pause.objectWithShootingScript = pause.objectWithZoomingScript = cameraObject;
+		shooting.joystickObject = pause.joystickObject = joystick;
+		shooting.gamePlayBackground = pause.gamePlayBackground = background;
+		shooting.shootButon = pause.shootButon = shootButton.gameObject;
+		shooting.pause_button = pauseButton;
+
+		sounds.soundForGun1 = Clip("gun1Shot");
+		sounds.soundForGun2 = Clip("gun2Shot");
+		sounds.soundForGun3 = Clip("gun3Shot");
+		sounds.soundForGun4 = Clip("gun4Shot");
+		sounds.emptyGunSound = Clip("emptyGun");
+		sounds.reloadSound = Clip("reload");
+		hitPoint.hitPosition = marker.transform;
+		hitPoint.speed = 100;
+		zooming.targetCam = camera;
+		zooming.cameraZoomSkin = Skin("cameraZoomSkin", "zoom");
+		zooming.labelFont = Style("zoomLabel");
+		timer.labelFont = Style("timer");
+		timer.PauseGameobject = pauseObject;
+		pause.skin = Skin("pauseSkin", "button");
+		pause.pauseMenu = Tex("pauseMenu");
+		pause.pauseButtonSkin = Skin("pauseButtonSkin", "button", "resume", "replay", "menu", "pause");
+		pause.bgSound = bgSound;
 	}
 }
