@@ -41,7 +41,6 @@ public static class Scenes
 	{
 		GUITexture t = Obj(name, parent).AddComponent<GUITexture>();
 		t.pixelInset = new Rect(x, y, w, h);
-		t.texture = Tex(name);
 		return t;
 	}
 

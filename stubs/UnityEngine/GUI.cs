@@ -169,7 +169,6 @@ namespace UnityEngine
 	public class GUITexture : Behaviour
 	{
 		public Rect pixelInset;
-		public Texture texture;
 
 		public bool HitTest(Vector3 screenPosition) => pixelInset.Contains(screenPosition);
 		public bool HitTest(Vector3 screenPosition, Camera camera) => HitTest(screenPosition);

@@ -47,12 +47,11 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
-			GameObject copy = source.Copy(null);
+			GameObject copy = ((GameObject)original).Copy(null);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			Host.Wake(copy);
-			return original is Component c ? copy.GetComponent(c.GetType()) : copy;
+			return copy;
 		}
 
 		public override string ToString() => name + " (" + GetType().FullName + ")";
