@@ -29,7 +29,6 @@ namespace UnityEngine
 		public string name = "";
 		public int fontSize;
 		public Font font;
-		public GUIStyle() { }
 		public GUIStyle(string name) { this.name = name; }
 	}
 
