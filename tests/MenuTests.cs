@@ -216,9 +216,11 @@ public class MenuTests
 	[Fact]
 	public void MoreGamesTapLogsTheRow()
 	{
-		// y 600 up is 168 down; less the margins of 20 and 10, row 138 / 107 = 1.
-		string output = Game.Run("MoreGamesScene", "frames 1;touch Began 500 600;frames 1;touch Ended 500 600;frames 1");
-		Assert.Contains("Player selected row 1", output);
+		// The list is drawn from 110 down (window margin 20, list top 10 + 80), in rows of 107:
+		// y 605 up is 163 down, the middle of row 0; y 708 up is on the title above the list.
+		string output = Game.Run("MoreGamesScene", "frames 1;touch Began 300 605;frames 1;touch Ended 300 605;frames 1");
+		Assert.Contains("Player selected row 0", output);
+		Assert.DoesNotContain("Player selected", Game.More("touch Began 300 708;frames 1;touch Ended 300 708;frames 1"));
 	}
 
 	[Fact]

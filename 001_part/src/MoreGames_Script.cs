@@ -2,9 +2,9 @@
  * Draws a full-screen window that lists other games, one row per icon, each with a heading, a
  * detail line and a Download button that opens that row's link. Update reads a single touch to
  * drag the list, fling it with decaying speed after release, or log a tapped row, and it writes
- * the same scrollPosition that the scroll view uses. OnGUI rebuilds windowRect and listSize every
- * frame, and the touch hit tests in Update read the values left by the previous OnGUI pass. A back
- * button or the Android back key loads a menu scene.
+ * the same scrollPosition that the scroll view uses. OnGUI rebuilds windowRect, listSize and the
+ * outerRect the list is drawn in every frame, and the touch hit tests in Update read the values
+ * left by the previous OnGUI pass. A back button or the Android back key loads a menu scene.
  */
 using UnityEngine;
 [System.Serializable]
@@ -27,6 +27,7 @@ public class MoreGames_Script : MonoBehaviour
      public Vector2 listMargin;
      Rect windowRect;
      Vector2 listSize;
+     Rect outerRect;
 	 
 	
 	internal int  icon_size = 100;
@@ -154,8 +155,6 @@ public class MoreGames_Script : MonoBehaviour
 		   }
 		   }
 		  
-		  Rect outerRect;
-		  
 		  // The list's top offset and height depend on the screen-height band (under 768, over
 		  // 1000, or between), leaving room for the title drawn above it.
 		  if (Screen.height < 768) {
@@ -220,24 +219,24 @@ public class MoreGames_Script : MonoBehaviour
 		int idx = -1;
       Vector2 listSize = new Vector2( windowRect.width - (2 * listMargin.x), windowRect.height - (2 * listMargin.y));
       // Touch y counts up from the screen bottom and GUI y counts down from the top, so y is
-      // flipped, shifted by the scroll offset and both margins, then divided by row height: on a
-      // 720-high screen, a touch at y 500 with scroll 100 and margins of 10 gives
-      // (220+100-20)/133, which is row 2.
+      // flipped, shifted by the scroll offset, the window margin and the list's top in the window
+      // (outerRect.y), then divided by row height: on a 720-high screen, a touch at y 500 with
+      // scroll 100 and margins of 10 gives (220+100-10-80)/133, which is row 1.
       float ypos = Screen.height - touchPos.y;
      	ypos += scrollPosition.y;
       ypos -= windowMargin.y; 
-      ypos -= listMargin.y; 
+      ypos -= outerRect.y; 
       idx = (int)( ypos / rowSize.y ); 
       idx = Mathf.Min( idx, numRows );        
       return idx;
 	}
 	
 	public virtual bool  IsTouchInsideList ( Vector2 touchPos  ){
-		 // The hit area uses the same y flip and is listSize placed at the sum of the window and
-		 // list margins.
+		 // The hit area uses the same y flip and is the outerRect the list is drawn in, placed in
+		 // the window.
 		 Vector2 pos = new Vector2( touchPos.x, Screen.height - touchPos.y );
-         Rect outerRect = new Rect(listMargin.x + windowRect.x, listMargin.y + windowRect.y, listSize.x, listSize.y );  
-         if ( outerRect.Contains(pos))
+         Rect listRect = new Rect(outerRect.x + windowRect.x, outerRect.y + windowRect.y, outerRect.width, outerRect.height );  
+         if ( listRect.Contains(pos))
                return true;
          return false;
 	}
