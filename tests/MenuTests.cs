@@ -195,10 +195,13 @@ public class MenuTests
 	[Fact]
 	public void MoreGamesDragScrollsAndAReleasedDragCoastsAndSlows()
 	{
-		Game.Run("MoreGamesScene", "frames 1;touch Began 500 500;frames 1;touch Moved 500 520 0 20;frames 1;touch Ended 500 540 0 20;frames 1");
+		// A drag down at the top leaves the rows where they were.
+		Game.Run("MoreGamesScene", "frames 1;touch Began 500 500;frames 1;touch Moved 500 480 0 -20;frames 1;touch Ended 500 460 0 -20;frames 40");
 		MoreGames_Script list = GameObject.Find("moreGames").GetComponent<MoreGames_Script>();
+		Assert.Equal(0f, list.scrollPosition.y);
+		Game.More("touch Began 500 500;frames 1;touch Moved 500 505 0 5;frames 1;touch Ended 500 510 0 5;frames 1");
 		float released = list.scrollPosition.y;
-		Assert.Equal(20f, released, 3);
+		Assert.Equal(5f, released, 3);
 		Host.Frame();
 		float first = list.scrollPosition.y - released;
 		for (int i = 0; i < 20; i++)

@@ -154,6 +154,9 @@ namespace UnityEngine
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
+			// The position stays between 0 and the content's size less the view's, on each axis.
+			scrollPosition = new Vector2(Mathf.Clamp(scrollPosition.x, 0, Math.Max(0, viewRect.width - position.width)),
+				Mathf.Clamp(scrollPosition.y, 0, Math.Max(0, viewRect.height - position.height)));
 			Vector2 at = Offset() + new Vector2(position.x, position.y);
 			groups.Push((at - scrollPosition, new Rect(at.x, at.y, position.width, position.height)));
 			return scrollPosition;
