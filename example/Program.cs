@@ -1,7 +1,7 @@
 /*
- * The host's part: builds the game's scenes (Scenes.cs), starts at mainMenuScene or the scene named
- * as the first argument, keeps PlayerPrefs in prefs.txt in the working directory, and runs the game
- * on commands read one a line from standard input.
+ * The host's part: builds the game's scenes (Scenes.cs), starts at mainMenuScene and then loads the
+ * scene named as the first argument, if any, keeps PlayerPrefs in prefs.txt in the working directory,
+ * and runs the game on commands read one a line from standard input.
  */
 using System;
 using System.IO;
@@ -20,7 +20,10 @@ public static class Program
 	{
 		Host.Reset();
 		Scenes.Register();
-		Host.LoadScene(startScene);
+		// The game starts at mainMenuScene, which makes the objects kept across scenes.
+		Host.LoadScene("mainMenuScene");
+		if (startScene != "mainMenuScene")
+			Host.LoadScene(startScene);
 		Read(commands);
 	}
 

@@ -7,8 +7,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Runs the example as a user does: from the main menu, which holds the kept objects, to the scene
-/// named, with a prefs file and typed commands (';' between them). Returns what it printed.
+/// Runs the example as a user does: started at the scene named, with a prefs file and typed
+/// commands (';' between them). Returns what it printed.
 /// </summary>
 public static class Game
 {
@@ -16,8 +16,7 @@ public static class Game
 	{
 		Host.PrefsPath = Path.Combine(Path.GetTempPath(), "deerhunt-test-prefs.txt");
 		File.WriteAllText(Host.PrefsPath, prefs.Replace(' ', '\n'));
-		string start = scene == "mainMenuScene" ? "" : "load " + scene + ";";
-		return Capture(() => Program.Run("mainMenuScene", new StringReader((start + commands).Replace(';', '\n'))));
+		return Capture(() => Program.Run(scene, new StringReader(commands.Replace(';', '\n'))));
 	}
 
 	/// <summary>Types more commands into the game that Run started.</summary>

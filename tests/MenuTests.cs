@@ -105,7 +105,9 @@ public class MenuTests
 	[Fact]
 	public void LevelsBackReturnsToTheMainMenu()
 	{
-		Assert.Contains("Loaded scene mainMenuScene", Game.Run("mainMenuScene", "frames 1;click 1;frames 2;click 11;frames 1").Split("Levels")[1]);
+		string output = Game.Run("Levels", "frames 1;click 11;frames 1").Split("Levels")[1];
+		Assert.Contains("Sound: buttonClick", output);
+		Assert.Contains("Loaded scene mainMenuScene", output);
 	}
 
 	[Fact]
