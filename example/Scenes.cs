@@ -265,7 +265,7 @@ public static class Scenes
 		GO_Shooting shooter = shootButton.gameObject.AddComponent<GO_Shooting>();
 		shooter.shootButton = shootButton;
 		shooter.shootButtonSelector = selector;
-		GUITexture fire = Image("fireButton", null, 880, 220, 100, 100);
+		GUITexture fire = Image("fireButton", shootButton.transform, 880, 220, 100, 100);
 		fire.gameObject.AddComponent<firebutton>().fireButton = fire;
 		GameObject joystick = Obj("joystick");
 		look.joystickBasePosition = Image("joystickBase", joystick.transform, 30, 30, 160, 160);

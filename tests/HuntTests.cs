@@ -305,6 +305,7 @@ public class HuntTests
 		Assert.False(GameObject.Find("Main Camera").GetComponent<shooting_Script>().enabled);
 		Assert.False(Active("shootButton") || Active("joystick") || Active("backgroundSound"));
 		Assert.Equal("true", PlayerPrefs.All.First(p => p.Key == "HzShow").Value);
+		Assert.DoesNotContain("gun1Shot", Game.More("touch Began 930 270;frames 3"));
 
 		Game.More("click 1;frames 1");
 		Assert.Equal(1f, Time.timeScale);
