@@ -125,7 +125,7 @@ public static class Program
 			if (c is GUITexture t)
 				line += ", rect " + t.pixelInset;
 			if (c is Animation a)
-				line += ", playing " + (a.playing ?? "nothing");
+				line += ", playing " + (a.playing == null ? "nothing" : a.playing + " at speed " + a[a.playing].speed);
 			if (c is Camera cam)
 				line += ", field of view " + cam.fieldOfView.ToString("0.00");
 			Console.WriteLine(line);

@@ -119,7 +119,7 @@ public class PlayTests
 	public void AnimationKeysWalkRunDieAndStop()
 	{
 		Game.Hunt(1);
-		Assert.Contains("playing walk", Game.More("key w down;frames 1;show animal"));
+		Assert.Contains("playing walk at speed 0.5", Game.More("key w down;frames 1;show animal"));
 		Assert.Contains("playing run", Game.More("key w up;key r down;frames 1;show animal"));
 		Assert.Contains("playing die", Game.More("key r up;key d down;frames 1;show animal"));
 		Assert.Contains("playing nothing", Game.More("key d up;frames 1;show animal"));
