@@ -57,6 +57,9 @@ public static class Game
 		return FormattableString.Invariant($"touch Moved 500 400 {dx * 12} {-dy * 12};frames 1");
 	}
 
+	/// <summary>Turns the Main Camera 180 degrees (2160 pixels at 5/60 degree a pixel), away from the deer, so that no bullet hits.</summary>
+	public static string TurnAway() => More("touch Moved 500 400 2160 0;frames 1");
+
 	/// <summary>Aims at a point and fires from the shoot button; the bullet's ray is cast in the second frame.</summary>
 	public static string Shoot(Vector3 point) => More(Aim(point) + ";touch Began 940 120;frames 2");
 }

@@ -80,8 +80,7 @@ public class HuntTests
 	public void ShootButtonFiresABulletWithItsCooldownAndTheGunsSound()
 	{
 		Game.Hunt(1, "setGun=2");
-		// Facing away from the deer, so that no bullet hits.
-		Game.More("touch Moved 500 400 2160 0;frames 1");
+		Game.TurnAway();
 		string first = Game.More("touch Began 940 120;frames 1;show shot(Clone)");
 		Assert.Contains("Sound: gun2Shot on Main Camera", first);
 		Assert.Contains("bullet_Script", first);
@@ -97,7 +96,7 @@ public class HuntTests
 	public void FireButtonFiresAndAnEmptyGunPlaysTheEmptySound()
 	{
 		Game.Hunt(1);
-		Game.More("touch Moved 500 400 2160 0;frames 1");
+		Game.TurnAway();
 		string fired = Game.More("touch Began 930 270;frames 1;touch Began 930 270;frames 1;touch Began 930 270;frames 1;touch Began 930 270;frames 1");
 		Assert.Equal(4, fired.Split('\n').Count(l => l.StartsWith("Sound: gun1Shot")));
 		Assert.Equal(1, bullet_Script.magzinCounter);
@@ -226,7 +225,7 @@ public class HuntTests
 	public void ReloadAtZeroRoundsHidesTheControlsForTwoSeconds()
 	{
 		Game.Hunt(1);
-		Game.More("touch Moved 500 400 2160 0;frames 1");
+		Game.TurnAway();
 		for (int i = 0; i < 5; i++)
 			Game.More("touch Began 930 270;frames 1");
 		string reload = Game.More("frames 1");
@@ -246,7 +245,7 @@ public class HuntTests
 	public void ReloadBringsBackTheSameGun(int setGun, string gun)
 	{
 		Game.Hunt(1, "setGun=" + setGun);
-		Game.More("touch Moved 500 400 2160 0;frames 1");
+		Game.TurnAway();
 		for (int i = 0; i < 5; i++)
 			Game.More("touch Began 930 270;frames 1");
 		Assert.Contains("Sound: reload", Game.More("frames 130"));

@@ -64,7 +64,7 @@ public class PlayTests
 		Assert.True(Vector3.Dot(marker.forward, normal) > 0.99f);
 		Assert.True(normal.z < 0);
 
-		Game.More("touch Moved 500 400 2160 0;frames 1");
+		Game.TurnAway();
 		Vector3 kept = marker.position;
 		Game.More("frames 5");
 		Assert.Equal(kept, marker.position);
