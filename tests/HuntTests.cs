@@ -63,16 +63,18 @@ public class HuntTests
 		Assert.All(walked, w => Assert.Equal(2f, w, 2));
 	}
 
-	[Fact]
-	public void DeerTurnToTheNextWaypointOfTheirLoop()
+	[Theory]
+	[InlineData(1, "brown1", 1)]
+	[InlineData(3, "black1", 3)]
+	public void DeerTurnToTheNextWaypointOfTheirLoop(int level, string name, int point)
 	{
-		Game.Hunt(1);
-		Transform deer = GameObject.Find("brown1").transform;
-		Vector3 first = GameObject.Find("level1Point1").transform.position;
+		Game.Hunt(level);
+		Transform deer = GameObject.Find(name).transform;
+		Vector3 first = GameObject.Find("level" + level + "Point" + point).transform.position;
 		Game.More("frames 60");
 		Assert.True(Vector3.Dot(deer.forward, (first - deer.position).normalized) > 0.99f);
 		Game.More("frames 1200");
-		Vector3 second = GameObject.Find("level1Point2").transform.position;
+		Vector3 second = GameObject.Find("level" + level + "Point" + (point + 1)).transform.position;
 		Assert.True(Vector3.Dot(deer.forward, (second - deer.position).normalized) > 0.99f);
 	}
 

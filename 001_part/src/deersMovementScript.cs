@@ -634,14 +634,14 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag=0;
 			}
 		
-			// Level 3 moves its deer along the targetForLevel2 waypoints, starting from the
+			// Level 3 moves its deer along the targetForLevel3 waypoints, starting from the
 			// indices Start chose for this level.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel2[enableFlag].position, (float)(step));
-			findEnableDeers[0].transform.LookAt(targetForLevel2[enableFlag]);
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel3[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.LookAt(targetForLevel3[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
 
-			distance = Vector3.Distance(findEnableDeers[0].transform.position, targetForLevel2[enableFlag].position);
+			distance = Vector3.Distance(findEnableDeers[0].transform.position, targetForLevel3[enableFlag].position);
 
 			if (distance >= 10)
 			{
@@ -664,10 +664,10 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel2[enableFlag1].position, (float)(step));
-			findEnableDeers[1].transform.LookAt(targetForLevel2[enableFlag1]);
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.LookAt(targetForLevel3[enableFlag1]);
 
-			distance1 = Vector3.Distance(findEnableDeers[1].transform.position, targetForLevel2[enableFlag1].position);
+			distance1 = Vector3.Distance(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position);
 
 			if (distance1 >= 10)
 			{
@@ -688,12 +688,12 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel2[enableFlag2].position, (float)(step));
-			findEnableDeers[2].transform.LookAt(targetForLevel2[enableFlag2]);
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel3[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.LookAt(targetForLevel3[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
 
-			distance2 = Vector3.Distance(findEnableDeers[2].transform.position, targetForLevel2[enableFlag2].position);
+			distance2 = Vector3.Distance(findEnableDeers[2].transform.position, targetForLevel3[enableFlag2].position);
 
 			if (distance2 >= 10)
 			{
