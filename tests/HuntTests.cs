@@ -185,6 +185,19 @@ public class HuntTests
 	}
 
 	[Fact]
+	public void CompletingLevelTenUnlocksLevelEleven()
+	{
+		Game.Hunt(10);
+		foreach (string deer in new[] { "brown1", "blak1", "white1" })
+		{
+			Game.Shoot(Game.Head(deer));
+			Game.More("frames 45");
+		}
+		Assert.Contains("label: Hunt Complete", Game.More("frames 30;gui"));
+		Assert.Equal(11, Pref("levelNo"));
+	}
+
+	[Fact]
 	public void TheFirstDeadDeerIsHiddenFiveSecondsLater()
 	{
 		Game.Hunt(1);

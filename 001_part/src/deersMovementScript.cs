@@ -2626,7 +2626,7 @@ public class deersMovementScript : MonoBehaviour {
 
 
 					//Set New Level Up as Complete
-					PlayerPrefs.SetInt("levelNo",10);
+					PlayerPrefs.SetInt("levelNo",11);
 
 					//getting Values from shared Prefernce
 					resultingCash=reward+cashForLegShot+cashForBodyShot+cashForHeadShot;
