@@ -27,7 +27,7 @@ public class HuntTests
 
 		string hunt = Game.More("click 1;frames 2;gui");
 		Assert.Contains("label: 0/3", hunt);
-		Assert.Equal(6, hunt.Split('\n').Count(l => l == "texture: bullet"));
+		Assert.Equal(5, hunt.Split('\n').Count(l => l == "texture: bullet"));
 		Assert.True(Active("backgroundSound"));
 	}
 
@@ -99,7 +99,7 @@ public class HuntTests
 	{
 		Game.Hunt(1);
 		Game.TurnAway();
-		string fired = Game.More("touch Began 930 270;frames 1;touch Began 930 270;frames 1;touch Began 930 270;frames 1;touch Began 930 270;frames 1");
+		string fired = Game.More("touch Began 930 270;frames 45;touch Began 930 270;frames 45;touch Began 930 270;frames 45;touch Began 930 270;frames 45");
 		Assert.Equal(4, fired.Split('\n').Count(l => l.StartsWith("Sound: gun1Shot")));
 		Assert.Equal(1, bullet_Script.magzinCounter);
 		// In one frame the shoot button takes the last round, then the fire button finds none.
@@ -242,7 +242,7 @@ public class HuntTests
 		Game.Hunt(1);
 		Game.TurnAway();
 		for (int i = 0; i < 5; i++)
-			Game.More("touch Began 930 270;frames 1");
+			Game.More("frames 45;touch Began 930 270;frames 1");
 		string reload = Game.More("frames 1");
 		Assert.Contains("Sound: reload", reload);
 		Assert.Equal(5, bullet_Script.magzinCounter);
@@ -262,7 +262,7 @@ public class HuntTests
 		Game.Hunt(1, "setGun=" + setGun);
 		Game.TurnAway();
 		for (int i = 0; i < 5; i++)
-			Game.More("touch Began 930 270;frames 1");
+			Game.More("frames 45;touch Began 930 270;frames 1");
 		Assert.Contains("Sound: reload", Game.More("frames 130"));
 		Assert.Equal(new[] { gun }, GameObject.FindGameObjectsWithTag("gun").Select(g => g.name));
 	}

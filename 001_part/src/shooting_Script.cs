@@ -555,6 +555,7 @@ public class shooting_Script : MonoBehaviour
 				else if (length == 13)
 				{
 					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two White Deers With Head Shot", labelFont);
+					this.deerCountInLevel = 4;
 				}
 				else if (length == 14)
 				{
@@ -668,6 +669,10 @@ public class shooting_Script : MonoBehaviour
 	{
 		if (bullet_Script.magzinCounter != 0)
 		{
+			if (Time.time < this.nextFire)
+			{
+				return;
+			}
 			this.nextFire = Time.time + this.fireRate;
 			Vector3 position = this.shotSpawn.position;
 			Quaternion rotation = this.shotSpawn.rotation;
@@ -707,7 +712,7 @@ public class shooting_Script : MonoBehaviour
 	{
 		int length = 10;
 		GUI.skin = this.aTextureSkin;
-		for (int i = 0; i <= bullet_Script.magzinCounter; i++)
+		for (int i = 0; i < bullet_Script.magzinCounter; i++)
 		{
 			if (!this.aTexture)
 			{
