@@ -72,9 +72,9 @@ public class MoreGames_Script : MonoBehaviour
                  float frameVelocity = Mathf.Lerp( scrollVelocity, 0, fraction );
                  scrollPosition.y += frameVelocity * Time.deltaTime;
 	
-	               // The velocity is cleared once fraction reaches inertiaDuration; with the
-	               // default 0.75 that happens 0.5625 seconds after release.
-	               if( fraction >= inertiaDuration )
+	               // The velocity is cleared once fraction reaches 1, inertiaDuration seconds
+	               // after release.
+	               if( fraction >= 1 )
 	                   scrollVelocity = 0;
 	        }
 	        return;
@@ -227,7 +227,7 @@ public class MoreGames_Script : MonoBehaviour
       ypos -= windowMargin.y; 
       ypos -= outerRect.y; 
       idx = (int)( ypos / rowSize.y ); 
-      idx = Mathf.Min( idx, numRows );        
+      idx = Mathf.Min( idx, numRows - 1 );        
       return idx;
 	}
 	
