@@ -2503,7 +2503,10 @@ public class deersMovementScript : MonoBehaviour {
 
 			// Level 9 maps blak1, white1 and white2 to slots 0, 1 and 2.
 			if(deercolor.name=="blak1")
+			{
 				flag=false;
+				Invoke("deer_Karu_False", 5);
+			}
 			else if(deercolor.name=="white1")
 			{
 				flag1=false;
