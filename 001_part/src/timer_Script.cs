@@ -102,7 +102,7 @@ public class timer_Script : MonoBehaviour
 		}
 	}
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		this.PauseGameobject = GameObject.Find("pauseController");
 	}
