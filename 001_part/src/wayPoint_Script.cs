@@ -44,7 +44,7 @@ public class wayPoint_Script : MonoBehaviour
         float t = (Time.time - startTime) / duration;
         transform.position = Vector3.Lerp(startPoint, endPoint, t);
 
-        Vector3 relativePos = endPoint - transform.position;
+        Vector3 relativePos = endPoint - startPoint;
         Quaternion rotation = Quaternion.LookRotation(relativePos);
         transform.rotation = rotation;
 
