@@ -143,9 +143,13 @@ public class HuntTests
 		Game.More("frames 60");
 		Assert.True(Vector3.Distance(before, GameObject.Find("brown2").transform.position) > 10);
 		Assert.True(shooting_Script.huntStatus);
-		string result = Game.More("frames 65;gui");
+		// A second leg hit before the hunt fails adds its 10, but the failed hunt pays once.
+		// Running at 20, brown1 covers 2/3 of a unit in the two frames before the bullet's ray.
+		Game.Shoot(Game.Legs("brown1") + GameObject.Find("brown1").transform.forward * 0.67f);
+		string result = Game.More("frames 130;gui");
+		Assert.Equal(20, deersMovementScript.cashForLegShot);
 		Assert.Contains("label: Hunt Failed", result);
-		Assert.Equal(310, Pref("totalCash"));
+		Assert.Equal(320, Pref("totalCash"));
 		Assert.Equal(0, Pref("flagForlevelNo2"));
 	}
 

@@ -1875,6 +1875,11 @@ public class deersMovementScript : MonoBehaviour {
 		//is coroutine process di call karni tak hai 2 sec
 		yield return new WaitForSeconds(2);
 
+		// A hunt that already ended, as by an earlier leg hit's wait, is not failed and paid again.
+		if (!shooting_Script.huntStatus)
+		{
+			yield break;
+		}
 
 		//Game Over
 		stringForHuntComplete="Hunt Failed";
