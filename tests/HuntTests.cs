@@ -151,6 +151,9 @@ public class HuntTests
 		Assert.Contains("label: Hunt Failed", result);
 		Assert.Equal(320, Pref("totalCash"));
 		Assert.Equal(0, Pref("flagForlevelNo2"));
+		// With no deer killed, Replay still hunts level 1 again.
+		Assert.Contains("Loaded scene gamePlayScene", Game.More("click 1;frames 1"));
+		Assert.Equal(1, Pref("levelNo"));
 	}
 
 	[Theory]

@@ -183,6 +183,8 @@ public class shooting_Script : MonoBehaviour
 		shooting_Script.huntStatus = true;
 		this.once = true;
 		this.levelNo = PlayerPrefs.GetInt("levelNo");
+		// Replay reads previousLevel, so a hunt that ends without a kill replays this level too.
+		PlayerPrefs.SetInt("previousLevel", this.levelNo);
 		Debug.Log(RuntimeServices.op_Addition("lev no: ", this.levelNo));
 		this.enableGun();
 		Debug.Log(RuntimeServices.op_Addition("gun name:  ", GameObject.FindGameObjectsWithTag("gun")));
