@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using UnityScript.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using Boo.Lang;
 [Serializable]
 public class shooting_Script : MonoBehaviour
 {
@@ -185,164 +183,132 @@ public class shooting_Script : MonoBehaviour
 		this.levelNo = PlayerPrefs.GetInt("levelNo");
 		// Replay reads previousLevel, so a hunt that ends without a kill replays this level too.
 		PlayerPrefs.SetInt("previousLevel", this.levelNo);
-		Debug.Log(RuntimeServices.op_Addition("lev no: ", this.levelNo));
+		Debug.Log("lev no: " + this.levelNo);
 		this.enableGun();
-		Debug.Log(RuntimeServices.op_Addition("gun name:  ", GameObject.FindGameObjectsWithTag("gun")));
+		Debug.Log("gun name:  " + GameObject.FindGameObjectsWithTag("gun"));
 		this.enableDeers();
 		shooting_Script.killedDeerCount = 0;
 	}
 
 	public virtual void enableDeers()
 	{
-		int length = this.levelNo;
-
-		if (length == 1)
+		if (this.levelNo == 1)
 		{
-			int i = 0;
-			GameObject[] something = this.level1;
-			for (int length2 = something.Length; i < length2; i++)
+			for (int i = 0; i < this.level1.Length; i++)
 			{
-				something[i].SetActive(true);
+				this.level1[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level1);
 		}
-		else if (length == 2)
+		else if (this.levelNo == 2)
 		{
-			int i2 = 0;
-			GameObject[] something2 = this.level2;
-			for (int length3 = something2.Length; i2 < length3; i2++)
+			for (int i = 0; i < this.level2.Length; i++)
 			{
-				something2[i2].SetActive(true);
+				this.level2[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level2);
 		}
-		else if (length == 3)
+		else if (this.levelNo == 3)
 		{
-			int i3 = 0;
-			GameObject[] something3 = this.level3;
-			for (int length4 = something3.Length; i3 < length4; i3++)
+			for (int i = 0; i < this.level3.Length; i++)
 			{
-				something3[i3].SetActive(true);
+				this.level3[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level3);
 		}
-		else if (length == 4)
+		else if (this.levelNo == 4)
 		{
-			int i4 = 0;
-			GameObject[] something4 = this.level4;
-			for (int length5 = something4.Length; i4 < length5; i4++)
+			for (int i = 0; i < this.level4.Length; i++)
 			{
-				something4[i4].SetActive(true);
+				this.level4[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level4);
 		}
-		else if (length == 5)
+		else if (this.levelNo == 5)
 		{
-			int i5 = 0;
-			GameObject[] something5 = this.level5;
-			for (int length6 = something5.Length; i5 < length6; i5++)
+			for (int i = 0; i < this.level5.Length; i++)
 			{
-				something5[i5].SetActive(true);
+				this.level5[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level5);
 		}
-		else if (length == 6)
+		else if (this.levelNo == 6)
 		{
-			int i6 = 0;
-			GameObject[] something6 = this.level6;
-			for (int length7 = something6.Length; i6 < length7; i6++)
+			for (int i = 0; i < this.level6.Length; i++)
 			{
-				something6[i6].SetActive(true);
+				this.level6[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level6);
 		}
-		else if (length == 7)
+		else if (this.levelNo == 7)
 		{
-			int i7 = 0;
-			GameObject[] something7 = this.level7;
-			for (int length8 = something7.Length; i7 < length8; i7++)
+			for (int i = 0; i < this.level7.Length; i++)
 			{
-				something7[i7].SetActive(true);
+				this.level7[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level7);
 		}
-		else if (length == 8)
+		else if (this.levelNo == 8)
 		{
-			int i8 = 0;
-			GameObject[] something8 = this.level8;
-			for (int length9 = something8.Length; i8 < length9; i8++)
+			for (int i = 0; i < this.level8.Length; i++)
 			{
-				something8[i8].SetActive(true);
+				this.level8[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level8);
 		}
-		else if (length == 9)
+		else if (this.levelNo == 9)
 		{
-			int i9 = 0;
-			GameObject[] something9 = this.level9;
-			for (int length10 = something9.Length; i9 < length10; i9++)
+			for (int i = 0; i < this.level9.Length; i++)
 			{
-				something9[i9].SetActive(true);
+				this.level9[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level9);
 		}
-		else if (length == 10)
+		else if (this.levelNo == 10)
 		{
-			int i10 = 0;
-			GameObject[] something10 = this.level10;
-			for (int length11 = something10.Length; i10 < length11; i10++)
+			for (int i = 0; i < this.level10.Length; i++)
 			{
-				something10[i10].SetActive(true);
+				this.level10[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level10);
 		}
-		else if (length == 11)
+		else if (this.levelNo == 11)
 		{
-			int i11 = 0;
-			GameObject[] something11 = this.level11;
-			for (int length12 = something11.Length; i11 < length12; i11++)
+			for (int i = 0; i < this.level11.Length; i++)
 			{
-				something11[i11].SetActive(true);
+				this.level11[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level11);
 		}
-		else if (length == 12)
+		else if (this.levelNo == 12)
 		{
-			int i12 = 0;
-			GameObject[] something12 = this.level12;
-			for (int length13 = something12.Length; i12 < length13; i12++)
+			for (int i = 0; i < this.level12.Length; i++)
 			{
-				something12[i12].SetActive(true);
+				this.level12[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level12);
 		}
-		else if (length == 13)
+		else if (this.levelNo == 13)
 		{
-			int i13 = 0;
-			GameObject[] something13 = this.level13;
-			for (int length14 = something13.Length; i13 < length14; i13++)
+			for (int i = 0; i < this.level13.Length; i++)
 			{
-				something13[i13].SetActive(true);
+				this.level13[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level13);
 		}
-		else if (length == 14)
+		else if (this.levelNo == 14)
 		{
-			int i14 = 0;
-			GameObject[] something14 = this.level14;
-			for (int length15 = something14.Length; i14 < length15; i14++)
+			for (int i = 0; i < this.level14.Length; i++)
 			{
-				something14[i14].SetActive(true);
+				this.level14[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level14);
 		}
-		else if (length == 15)
+		else if (this.levelNo == 15)
 		{
-			int i15 = 0;
-			GameObject[] something15 = this.level15;
-			for (int length16 = something15.Length; i15 < length16; i15++)
+			for (int i = 0; i < this.level15.Length; i++)
 			{
-				something15[i15].SetActive(true);
+				this.level15[i].SetActive(true);
 			}
 			GameObject.Find("DeerMovement").GetComponent("deersMovementScript").SendMessage("myFunc", this.level15);
 		}
@@ -350,30 +316,30 @@ public class shooting_Script : MonoBehaviour
 
 	public virtual void enableGun()
 	{
-		Debug.Log(RuntimeServices.op_Addition("selected gun is : ", PlayerPrefs.GetInt("setGun")));
-		int length = PlayerPrefs.GetInt("setGun");
+		Debug.Log("selected gun is : " + PlayerPrefs.GetInt("setGun"));
+		int gunNo = PlayerPrefs.GetInt("setGun");
 
-		if (length == 0)
+		if (gunNo == 0)
 		{
 			this.selectGun[0].SetActive(true);
 			bullet_Script.magzinCounter = 5;
 		}
-		else if (length == 1)
+		else if (gunNo == 1)
 		{
 			this.selectGun[0].SetActive(true);
 			bullet_Script.magzinCounter = 5;
 		}
-		else if (length == 2)
+		else if (gunNo == 2)
 		{
 			this.selectGun[1].SetActive(true);
 			bullet_Script.magzinCounter = 5;
 		}
-		else if (length == 3)
+		else if (gunNo == 3)
 		{
 			this.selectGun[2].SetActive(true);
 			bullet_Script.magzinCounter = 5;
 		}
-		else if (length == 4)
+		else if (gunNo == 4)
 		{
 			this.selectGun[3].SetActive(true);
 			bullet_Script.magzinCounter = 5;
@@ -382,7 +348,7 @@ public class shooting_Script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Debug.Log(RuntimeServices.op_Addition("counter is ", bullet_Script.magzinCounter));
+		Debug.Log("counter is " + bullet_Script.magzinCounter);
 
 		if (bullet_Script.magzinCounter == 0)
 		{
@@ -402,46 +368,46 @@ public class shooting_Script : MonoBehaviour
 		this.gamePlayBackground.SetActive(false);
 		GO_Shooting.shootbuttonFlag = false;
 		this.pause_button.SetActive(false);
-		int length = PlayerPrefs.GetInt("setGun");
+		int gunNo = PlayerPrefs.GetInt("setGun");
 
-		if (length == 0)
+		if (gunNo == 0)
 		{
 			this.selectGun[0].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.selectGun[0].SetActive(true);
 		}
-		else if (length == 1)
+		else if (gunNo == 1)
 		{
 			this.selectGun[0].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.selectGun[0].SetActive(true);
 		}
-		else if (length == 2)
+		else if (gunNo == 2)
 		{
 			this.selectGun[1].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.selectGun[1].SetActive(true);
 		}
-		else if (length == 3)
+		else if (gunNo == 3)
 		{
 			this.selectGun[2].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.selectGun[2].SetActive(true);
 		}
-		else if (length == 4)
+		else if (gunNo == 4)
 		{
 			this.selectGun[3].SetActive(false);
 			SendMessage("onReload");
 			bullet_Script.magzinCounter = 5;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.selectGun[3].SetActive(true);
 		}
 		this.reloadBackground[0].SetActive(false);
@@ -460,7 +426,7 @@ public class shooting_Script : MonoBehaviour
 	{
 		scale.x = Screen.width / this.originalWidth;
 		scale.y = Screen.height / this.originalHeight;
-		scale.z = (float)1;
+		scale.z = 1;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUI.skin.button.fontSize = 30;
@@ -474,15 +440,15 @@ public class shooting_Script : MonoBehaviour
 					this.makeBullets();
 					GO_Shooting.shootbuttonFlag = true;
 					string s = string.Format("{0:0}/{1:0}", shooting_Script.killedDeerCount, this.deerCountInLevel);
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 550, scale.y + this.originalHeight / 2 - 600, (float)200, (float)200), s, labelForObjectives);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 550, scale.y + this.originalHeight / 2 - 600, 200, 200), s, labelForObjectives);
 				}
 			}
 			else
 			{
 				GO_Shooting.shootbuttonFlag = false;
-				GUI.DrawTexture(new Rect((float)0, (float)0, scale.x + this.originalWidth, scale.y + this.originalHeight), objectiveBackground);
+				GUI.DrawTexture(new Rect(0, 0, scale.x + this.originalWidth, scale.y + this.originalHeight), objectiveBackground);
 
-				if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 520, (float)776, (float)172), string.Empty, startHunt))
+				if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 520, 776, 172), string.Empty, startHunt))
 				{
 					if (GameObject.Find("otherSounds") != null)
 					{
@@ -490,83 +456,83 @@ public class shooting_Script : MonoBehaviour
 					}
 					this.bgSound.SetActive(true);
 					this.objectiveFlag = true;
-					Time.timeScale = (float)1;
+					Time.timeScale = 1;
 				}
-				int length = PlayerPrefs.GetInt("levelNo");
+				int levelNo = PlayerPrefs.GetInt("levelNo");
 
-				if (length == 1)
+				if (levelNo == 1)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 2;
 				}
-				else if (length == 2)
+				else if (levelNo == 2)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Three Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Three Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 3;
 				}
-				else if (length == 3)
+				else if (levelNo == 3)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Three Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Three Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 3;
 				}
-				else if (length == 4)
+				else if (levelNo == 4)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 2;
 				}
-				else if (length == 5)
+				else if (levelNo == 5)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 2;
 				}
-				else if (length == 6)
+				else if (levelNo == 6)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Brown Deer With Head Shot Others With Head/body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Brown Deer With Head Shot Others With Head/body Shot", labelFont);
 					this.deerCountInLevel = 3;
 				}
-				else if (length == 7)
+				else if (levelNo == 7)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill white Deer With Head Shot Others With Head/body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill white Deer With Head Shot Others With Head/body Shot", labelFont);
 					this.deerCountInLevel = 2;
 				}
-				else if (length == 8)
+				else if (levelNo == 8)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Black Deer With Head Shot Others With Head/body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Black Deer With Head Shot Others With Head/body Shot", labelFont);
 					this.deerCountInLevel = 2;
 				}
-				else if (length == 9)
+				else if (levelNo == 9)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Black Deer With Head Shot Others With Head/body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Black Deer With Head Shot Others With Head/body Shot", labelFont);
 					this.deerCountInLevel = 3;
 				}
-				else if (length == 10)
+				else if (levelNo == 10)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Three Deers With Head Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Three Deers With Head Shot", labelFont);
 					this.deerCountInLevel = 3;
 				}
-				else if (length == 11)
+				else if (levelNo == 11)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two Brown Deers With Head Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two Brown Deers With Head Shot", labelFont);
 					this.deerCountInLevel = 4;
 				}
-				else if (length == 12)
+				else if (levelNo == 12)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two Black Deers With Head Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two Black Deers With Head Shot", labelFont);
 					this.deerCountInLevel = 4;
 				}
-				else if (length == 13)
+				else if (levelNo == 13)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill Two White Deers With Head Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill Two White Deers With Head Shot", labelFont);
 					this.deerCountInLevel = 4;
 				}
-				else if (length == 14)
+				else if (levelNo == 14)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill All Deers With Head/Body Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill All Deers With Head/Body Shot", labelFont);
 					this.deerCountInLevel = 4;
 				}
-				else if (length == 15)
+				else if (levelNo == 15)
 				{
-					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, (float)200, (float)200), "Kill All Deers With Head Shot", labelFont);
+					GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 960, scale.y + this.originalHeight / 2 + 600, 200, 200), "Kill All Deers With Head Shot", labelFont);
 					this.deerCountInLevel = 4;
 				}
 			}
@@ -575,32 +541,31 @@ public class shooting_Script : MonoBehaviour
 		{
 			GO_Shooting.shootbuttonFlag = false;
 			this.bgSound.SetActive(false);
-			GUI.DrawTexture(new Rect((float)0, (float)0, scale.x + this.originalWidth, scale.y + this.originalHeight), hunterStatusTexture);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2, scale.y + this.originalHeight / 2 - 450, (float)200, (float)200), deersMovementScript.stringForHuntComplete, resultlabel);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 260, (float)200, (float)200), deersMovementScript.reward.ToString(), objectivelabel);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 150, (float)200, (float)200), deersMovementScript.cashForHeadShot.ToString(), headshotcashlabel);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 30, (float)200, (float)200), deersMovementScript.cashForBodyShot.ToString(), bodyshotcashlabel);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 90, (float)200, (float)200), deersMovementScript.cashForLegShot.ToString(), legshotcashlabel);
-			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 200, (float)200, (float)200), deersMovementScript.resultingCash.ToString(), totalcashlabel);
+			GUI.DrawTexture(new Rect(0, 0, scale.x + this.originalWidth, scale.y + this.originalHeight), hunterStatusTexture);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2, scale.y + this.originalHeight / 2 - 450, 200, 200), deersMovementScript.stringForHuntComplete, resultlabel);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 260, 200, 200), deersMovementScript.reward.ToString(), objectivelabel);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 150, 200, 200), deersMovementScript.cashForHeadShot.ToString(), headshotcashlabel);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 - 30, 200, 200), deersMovementScript.cashForBodyShot.ToString(), bodyshotcashlabel);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 90, 200, 200), deersMovementScript.cashForLegShot.ToString(), legshotcashlabel);
+			GUI.Label(new Rect(scale.x + this.originalWidth / 2 + 300, scale.y + this.originalHeight / 2 + 200, 200, 200), deersMovementScript.resultingCash.ToString(), totalcashlabel);
 
-			if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 - 970, scale.y + this.originalHeight / 2 + 550, (float)582, (float)172), string.Empty, replay))
+			if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 - 970, scale.y + this.originalHeight / 2 + 550, 582, 172), string.Empty, replay))
 			{
 				GameObject.Find("otherSounds").SendMessage("buttonHitSound");
-				int levelNo = PlayerPrefs.GetInt("previousLevel");
-				PlayerPrefs.SetInt("levelNo", levelNo);
+				PlayerPrefs.SetInt("levelNo", PlayerPrefs.GetInt("previousLevel"));
 				this.objectiveFlag = false;
 				shooting_Script.huntStatus = true;
-				Time.timeScale = (float)1;
+				Time.timeScale = 1;
 				Application.LoadLevel("gamePlayScene");
-				this.Invoke("onceDelay", 0.30000001f);
+				this.Invoke("onceDelay", 0.3f);
 			}
 
-			if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 - 300, scale.y + this.originalHeight / 2 + 550, (float)582, (float)172), string.Empty, menu))
+			if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 - 300, scale.y + this.originalHeight / 2 + 550, 582, 172), string.Empty, menu))
 			{
 				GameObject.Find("otherSounds").SendMessage("buttonHitSound");
-				Time.timeScale = (float)1;
+				Time.timeScale = 1;
 				Application.LoadLevel("mainMenuScene");
-				this.Invoke("onceDelay", 0.30000001f);
+				this.Invoke("onceDelay", 0.3f);
 			}
 
 			if (deersMovementScript.disableNextButton)
@@ -612,7 +577,7 @@ public class shooting_Script : MonoBehaviour
 					this.once = false;
 				}
 
-				if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 + 400, scale.y + this.originalHeight / 2 + 550, (float)582, (float)172), string.Empty, next))
+				if (GUI.Button(new Rect(scale.x + this.originalWidth / 2 + 400, scale.y + this.originalHeight / 2 + 550, 582, 172), string.Empty, next))
 				{
 					GameObject.Find("otherSounds").SendMessage("buttonHitSound");
 
@@ -620,7 +585,7 @@ public class shooting_Script : MonoBehaviour
 					{
 						this.objectiveFlag = false;
 						shooting_Script.huntStatus = true;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						Application.LoadLevel("gamePlayScene");
 					}
 					else if (PlayerPrefs.GetInt("levelNo") > 3 && PlayerPrefs.GetInt("levelNo") < 6
@@ -628,7 +593,7 @@ public class shooting_Script : MonoBehaviour
 					{
 						this.objectiveFlag = false;
 						shooting_Script.huntStatus = true;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						Application.LoadLevel("gamePlayScene");
 					}
 					else if (PlayerPrefs.GetInt("levelNo") > 5 && PlayerPrefs.GetInt("levelNo") < 8
@@ -636,23 +601,23 @@ public class shooting_Script : MonoBehaviour
 					{
 						this.objectiveFlag = false;
 						shooting_Script.huntStatus = true;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						Application.LoadLevel("gamePlayScene");
 					}
 					else if (PlayerPrefs.GetInt("levelNo") > 7 && PlayerPrefs.GetInt("levelNo") < 11 && PlayerPrefs.GetInt("gun4status") == 1)
 					{
 						this.objectiveFlag = false;
 						shooting_Script.huntStatus = true;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						Application.LoadLevel("gamePlayScene");
 					}
 					else
 					{
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						Application.LoadLevel("NotificationScene");
 					}
 
-					this.Invoke("onceDelay", 0.30000001f);
+					this.Invoke("onceDelay", 0.3f);
 				}
 			}
 
@@ -676,9 +641,7 @@ public class shooting_Script : MonoBehaviour
 				return;
 			}
 			this.nextFire = Time.time + this.fireRate;
-			Vector3 position = this.shotSpawn.position;
-			Quaternion rotation = this.shotSpawn.rotation;
-			UnityEngine.Object.Instantiate(this.shot, position, rotation);
+			UnityEngine.Object.Instantiate(this.shot, this.shotSpawn.position, this.shotSpawn.rotation);
 			bullet_Script.fired = true;
 			bullet_Script.magzinCounter--;
 			this.gun = GameObject.FindGameObjectWithTag("gun");
@@ -712,7 +675,7 @@ public class shooting_Script : MonoBehaviour
 
 	public virtual void makeBullets()
 	{
-		int length = 10;
+		int offset = 10;
 		GUI.skin = this.aTextureSkin;
 		for (int i = 0; i < bullet_Script.magzinCounter; i++)
 		{
@@ -721,33 +684,31 @@ public class shooting_Script : MonoBehaviour
 				Debug.LogError("Assign a Texture in the inspector.");
 				break;
 			}
-			Rect position = new Rect(scale.x + this.originalWidth / 2 - 1050 + length, scale.y + this.originalHeight / 2 - 490, (float)15, (float)100);
-			Texture image = this.aTexture;
-			GUI.DrawTexture(position, image);
-			length += 20;
+			GUI.DrawTexture(new Rect(scale.x + this.originalWidth / 2 - 1050 + offset, scale.y + this.originalHeight / 2 - 490, 15, 100), this.aTexture);
+			offset += 20;
 		}
 	}
 
 	public virtual void setGunRange()
 	{
 		this.gun = GameObject.FindGameObjectWithTag("gun");
-		Debug.Log(RuntimeServices.op_Addition("gun: ", this.gun));
+		Debug.Log("gun: " + this.gun);
 
 		if (this.gun.name == "gun1")
 		{
-			shooting_Script.gunRange = (float)30;
+			shooting_Script.gunRange = 30;
 		}
 		if (this.gun.name == "gun2")
 		{
-			shooting_Script.gunRange = (float)40;
+			shooting_Script.gunRange = 40;
 		}
 		if (this.gun.name == "gun3")
 		{
-			shooting_Script.gunRange = (float)50;
+			shooting_Script.gunRange = 50;
 		}
 		if (this.gun.name == "gun4")
 		{
-			shooting_Script.gunRange = (float)60;
+			shooting_Script.gunRange = 60;
 		}
 	}
 
