@@ -38,67 +38,67 @@ public class timer_Script : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		int length = PlayerPrefs.GetInt("levelNo");
+		int levelNo = PlayerPrefs.GetInt("levelNo");
 
-		if (length == 1)
+		if (levelNo == 1)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 2)
+		else if (levelNo == 2)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 3)
+		else if (levelNo == 3)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 4)
+		else if (levelNo == 4)
 		{
-			this.startTime = Time.time + (float)50;
+			this.startTime = Time.time + 50;
 		}
-		else if (length == 5)
+		else if (levelNo == 5)
 		{
-			this.startTime = Time.time + (float)50;
+			this.startTime = Time.time + 50;
 		}
-		else if (length == 6)
+		else if (levelNo == 6)
 		{
-			this.startTime = Time.time + (float)45;
+			this.startTime = Time.time + 45;
 		}
-		else if (length == 7)
+		else if (levelNo == 7)
 		{
-			this.startTime = Time.time + (float)45;
+			this.startTime = Time.time + 45;
 		}
-		else if (length == 8)
+		else if (levelNo == 8)
 		{
-			this.startTime = Time.time + (float)40;
+			this.startTime = Time.time + 40;
 		}
-		else if (length == 9)
+		else if (levelNo == 9)
 		{
-			this.startTime = Time.time + (float)35;
+			this.startTime = Time.time + 35;
 		}
-		else if (length == 10)
+		else if (levelNo == 10)
 		{
-			this.startTime = Time.time + (float)30;
+			this.startTime = Time.time + 30;
 		}
-		else if (length == 11)
+		else if (levelNo == 11)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 12)
+		else if (levelNo == 12)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 13)
+		else if (levelNo == 13)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 14)
+		else if (levelNo == 14)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
-		else if (length == 15)
+		else if (levelNo == 15)
 		{
-			this.startTime = Time.time + (float)60;
+			this.startTime = Time.time + 60;
 		}
 	}
 
@@ -111,16 +111,15 @@ public class timer_Script : MonoBehaviour
 	{
 		scale.x = Screen.width / this.originalWidth;
 		scale.y = Screen.height / this.originalHeight;
-		scale.z = (float)1;
+		scale.z = 1;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUI.skin.button.fontSize = 30;
-		float num = Time.time - this.startTime;
-		timer_Script.restSeconds = (int)(this.countDownSeconds - num);
+		timer_Script.restSeconds = (int)(this.countDownSeconds - (Time.time - this.startTime));
 
 		if (timer_Script.restSeconds == 60)
 		{
-			MonoBehaviour.print((object)"One Minute Left");
+			MonoBehaviour.print("One Minute Left");
 		}
 
 		if (timer_Script.restSeconds == 0)
@@ -140,11 +139,11 @@ public class timer_Script : MonoBehaviour
 			deersMovementScript.resultingCash = deersMovementScript.reward + deersMovementScript.cashForLegShot + deersMovementScript.cashForBodyShot + deersMovementScript.cashForHeadShot;
 		}
 
-		roundedRestSeconds = Mathf.CeilToInt((float)restSeconds);
+		roundedRestSeconds = Mathf.CeilToInt(restSeconds);
 		this.displaySeconds = roundedRestSeconds % 60;
 		this.displayMinutes = roundedRestSeconds / 60;
 		this.text = string.Format("{0:00}:{1:00}", this.displayMinutes, this.displaySeconds);
-		GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 770, scale.y + this.originalHeight / 2 - 600, (float)200, (float)200), this.text, labelFont);
+		GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 770, scale.y + this.originalHeight / 2 - 600, 200, 200), this.text, labelFont);
 		GUI.matrix = matrix;
 	}
 
