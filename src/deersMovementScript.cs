@@ -64,11 +64,9 @@ public class deersMovementScript : MonoBehaviour {
 	/// </summary>
 	private float speed=2;
 	/// <summary>
-	/// Distance a deer may cover this frame, speed times Time.deltaTime. It is declared as object,
-	/// so the float is boxed on assignment in Update and unboxed by each (float) cast. Storing a
-	/// value of any other type here would make those casts throw InvalidCastException.
+	/// Distance a deer may cover this frame, speed times Time.deltaTime.
 	/// </summary>
-	private object step;
+	private float step;
 	/// <summary>
 	/// One moving flag per deer slot. While a flag is true, the matching movement block runs every
 	/// frame. checkforCurrentDeerHit sets it false when that deer is hit, which freezes the deer
@@ -116,7 +114,7 @@ public class deersMovementScript : MonoBehaviour {
 	/// of those branches runs.
 	/// </summary>
 	[System.NonSerialized]
-	public static bool disableNextButton=true;
+	public static bool enableNextButton=true;
 
 	/// <summary>
 	/// Result text read by other scripts. stringForHuntComplete receives both "Hunt Complete" and
@@ -473,7 +471,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 			// MoveTowards moves at most step units toward the waypoint and never overshoots it, so
 			// each deer closes in at the shared speed.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel1[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel1[enableFlag].position, step);
 			// Turns the deer to face its waypoint every frame, so it changes heading on the same
 			// frame its index advances.
 			findEnableDeers[0].transform.LookAt(targetForLevel1[enableFlag]);
@@ -509,7 +507,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// Deer 1 follows the same route as deer 0, offset only by its starting index. The two
 			// chase each other around one loop rather than taking separate paths.
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel1[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel1[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel1[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -546,7 +544,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag=0;
 			}
 		
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel2[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel2[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel2[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -574,7 +572,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel2[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel2[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel2[enableFlag1]);
 
 			// distance1 is measured after this frame's move, so the index advances on the same
@@ -602,7 +600,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// A third slot is moved from level 2 on, so the array given to myFunc needs at least
 			// three elements for this level.
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel2[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel2[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel2[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -636,7 +634,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// Level 3 moves its deer along the targetForLevel3 waypoints, starting from the
 			// indices Start chose for this level.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel3[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel3[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel3[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -664,7 +662,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel3[enableFlag1]);
 
 			distance1 = Vector3.Distance(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position);
@@ -688,7 +686,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel3[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel3[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel3[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -723,7 +721,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// Level 4 moves only two slots. Any further deer in findEnableDeers stay wherever they
 			// were placed.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel4[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel4[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel4[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -753,7 +751,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 	
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel4[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel4[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel4[enableFlag1]);
 				
 
@@ -784,7 +782,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag=0;
 			}
 		
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel5[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel5[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel5[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -813,7 +811,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel5[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel5[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel5[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -844,7 +842,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag=0;
 			}
 		
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel6[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel6[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel6[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -876,7 +874,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel6[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel6[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel6[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -906,7 +904,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// The third deer of level 6 starts at index 5. Its first approach therefore leads
 			// straight into the wrap back to waypoint 0.
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel6[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel6[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel6[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -940,7 +938,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// Level 7 moves two slots on targetForLevel7. Elements 2 and 3 of findEnableDeers are
 			// not touched even if present.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel7[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel7[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel7[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -968,7 +966,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel7[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel7[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel7[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1003,7 +1001,7 @@ public class deersMovementScript : MonoBehaviour {
 			// In level 8 the hit handler maps white1 to flag and blak1 to flag1. The deer named
 			// white1 must therefore be element 0 of the array given to myFunc, so that the deer
 			// which is hit is the one that stops.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel8[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel8[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel8[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1031,7 +1029,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel8[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel8[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel8[enableFlag1]);
 
 
@@ -1064,7 +1062,7 @@ public class deersMovementScript : MonoBehaviour {
 			}
 		
 			// Level 9 steers three deer on targetForLevel9, beginning at waypoints 1, 2 and 3.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel9[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel9[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel9[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1091,7 +1089,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel9[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel9[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel9[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1121,7 +1119,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// The third slot stops moving once flag2 is cleared. In level 9 that happens when the
 			// object named white2 is hit.
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel9[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel9[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel9[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1153,7 +1151,7 @@ public class deersMovementScript : MonoBehaviour {
 			}
 
 			// Level 10 uses targetForLevel10, beginning the first deer at waypoint 2.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel10[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel10[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel10[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1181,7 +1179,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel10[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel10[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel10[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1210,7 +1208,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// Starting at 4, the third deer needs two advances, to 5 and then to 6, before it
 			// wraps to 0.
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel10[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel10[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel10[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1243,7 +1241,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag=0;
 			}
 		
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel11[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel11[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel11[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1271,7 +1269,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel11[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel11[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel11[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1298,7 +1296,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel11[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel11[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel11[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1329,7 +1327,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// findEnableDeers needs four elements from level 11 on, since slot 3 moves under flag3
 			// and enableFlag3.
-			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel11[enableFlag3].position, (float)(step));
+			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel11[enableFlag3].position, step);
 			findEnableDeers[3].transform.LookAt(targetForLevel11[enableFlag3]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1363,7 +1361,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// The first deer of level 12 starts at index 2 and advances through 3 to 11 before
 			// wrapping to 0.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel12[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel12[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel12[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1392,7 +1390,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel12[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel12[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel12[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1421,7 +1419,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel12[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel12[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel12[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1451,7 +1449,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// The fourth deer starts at 8 and needs four advances, to 9, 10, 11 and then 12,
 			// before its wrap.
-			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel12[enableFlag3].position, (float)(step));
+			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel12[enableFlag3].position, step);
 			findEnableDeers[3].transform.LookAt(targetForLevel12[enableFlag3]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1484,7 +1482,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// The first deer starts at index 9 and wraps after three advances: 9 to 10 to 11 to
 			// 12, then reset to 0.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel13[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel13[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel13[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1512,7 +1510,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel13[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel13[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel13[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1541,7 +1539,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel13[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel13[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel13[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1573,7 +1571,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// The fourth deer in level 13 starts at 3, behind the third deer at 1, on the same
 			// loop.
-			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel13[enableFlag3].position, (float)(step));
+			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel13[enableFlag3].position, step);
 			findEnableDeers[3].transform.LookAt(targetForLevel13[enableFlag3]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1606,7 +1604,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// Level 14 routes four deer on targetForLevel14, with the first one starting at
 			// waypoint 5.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel14[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel14[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel14[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1634,7 +1632,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel14[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel14[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel14[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1661,7 +1659,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel14[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel14[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel14[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1691,7 +1689,7 @@ public class deersMovementScript : MonoBehaviour {
 
 			// The fourth deer starts at index 0, so it runs the route in order from the first
 			// waypoint.
-			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel14[enableFlag3].position, (float)(step));
+			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel14[enableFlag3].position, step);
 			findEnableDeers[3].transform.LookAt(targetForLevel14[enableFlag3]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1727,7 +1725,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// Level 15 moves its four deer on targetForLevel15, with the same two-apart spacing as
 			// level 11.
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel15[enableFlag].position, (float)(step));
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position, targetForLevel15[enableFlag].position, step);
 			findEnableDeers[0].transform.LookAt(targetForLevel15[enableFlag]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1754,7 +1752,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag1=0;
 			}
 
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel15[enableFlag1].position, (float)(step));
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position, targetForLevel15[enableFlag1].position, step);
 			findEnableDeers[1].transform.LookAt(targetForLevel15[enableFlag1]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1781,7 +1779,7 @@ public class deersMovementScript : MonoBehaviour {
 				enableFlag2=0;
 			}
 
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel15[enableFlag2].position, (float)(step));
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position, targetForLevel15[enableFlag2].position, step);
 			findEnableDeers[2].transform.LookAt(targetForLevel15[enableFlag2]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1810,7 +1808,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			// When flag3 is false this whole block is skipped, so the fourth deer keeps its last
 			// position and index for the rest of the hunt.
-			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel15[enableFlag3].position, (float)(step));
+			findEnableDeers[3].transform.position = Vector3.MoveTowards(findEnableDeers[3].transform.position, targetForLevel15[enableFlag3].position, step);
 			findEnableDeers[3].transform.LookAt(targetForLevel15[enableFlag3]);
 			//--------------------------------- Calculation for deer0 left right movement------------------------------------------
 
@@ -1890,7 +1888,7 @@ public class deersMovementScript : MonoBehaviour {
 		// A failed hunt still pays: reward plus the shot bonuses is added to totalCash. With
 		// reward 200, bonuses totalling 30 and 500 already saved, totalCash becomes 730. Nothing
 		// here writes levelNo, so the same level stays current.
-		disableNextButton=false;
+		enableNextButton=false;
 
 		// Save new Calculated Cash in SharedPref----------------------------------------------------
 		resultingCash=reward+cashForLegShot+cashForBodyShot+cashForHeadShot;
@@ -1937,18 +1935,18 @@ public class deersMovementScript : MonoBehaviour {
 	public GameObject Ragdoll;
 	/// <summary>
 	/// Called by name through Invoke, five seconds after a hit, so the strings passed to Invoke
-	/// must match this name. It reads abc when the call fires, so it deactivates the deer most
-	/// recently stored there at that moment.
+	/// must match this name. It reads lastHitDeer when the call fires, so it deactivates the deer
+	/// most recently stored there at that moment.
 	/// </summary>
 	public virtual void deer_Karu_False()
 	{
-		abc.SetActive(false);
+		lastHitDeer.SetActive(false);
 	}
 
 	/// <summary>
 	/// Last deer passed to checkforCurrentDeerHit, kept for the delayed call to deer_Karu_False.
 	/// </summary>
-	public GameObject abc;
+	public GameObject lastHitDeer;
 	//Coroutine to Check Current Move 
 	public virtual IEnumerator checkforCurrentDeerHit(GameObject deercolor)
 	{
@@ -1958,7 +1956,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 		// Stored before any branch so that the delayed deer_Karu_False call can find the deer once
 		// its five seconds pass.
-		abc=deercolor;
+		lastHitDeer=deercolor;
 
 		// A local copy, read fresh from PlayerPrefs on every hit, that hides the levelNo field for
 		// the rest of this method.
@@ -2016,7 +2014,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 					// true on completion and false on every failure path, so other scripts can
 					// tell which outcome was reached.
-					disableNextButton=true;
+					enableNextButton=true;
 
 					//Set New Level Up as Complete
 					PlayerPrefs.SetInt("levelNo",2);
@@ -2081,7 +2079,7 @@ public class deersMovementScript : MonoBehaviour {
 				stringForHuntComplete="Hunt Complete";
 				shooting_Script.huntStatus=false;
 				
-				disableNextButton=true;
+				enableNextButton=true;
 
 
 				//Set New Level Up as Complete
@@ -2142,7 +2140,7 @@ public class deersMovementScript : MonoBehaviour {
 				//Game Over
 				stringForHuntComplete="Hunt Complete";
 				shooting_Script.huntStatus=false;
-				disableNextButton=true;
+				enableNextButton=true;
 
 				//Set New Level Up as Complete
 				PlayerPrefs.SetInt("levelNo",4);
@@ -2194,7 +2192,7 @@ public class deersMovementScript : MonoBehaviour {
 				//Game Over
 				stringForHuntComplete="Hunt Complete";
 				shooting_Script.huntStatus=false;
-				disableNextButton=true;
+				enableNextButton=true;
 
 
 				//Set New Level Up as Complete
@@ -2251,7 +2249,7 @@ public class deersMovementScript : MonoBehaviour {
 				//Game Over
 				stringForHuntComplete="Hunt Complete";
 				shooting_Script.huntStatus=false;
-				disableNextButton=true;
+				enableNextButton=true;
 
 				//Set New Level Up as Complete
 				PlayerPrefs.SetInt("levelNo",6);
@@ -2318,7 +2316,7 @@ public class deersMovementScript : MonoBehaviour {
 					stringForHuntComplete="Hunt Complete";
 					// huntStatus is not set inside this branch. The shared line after the if-else
 					// covers both outcomes.
-					disableNextButton=true;
+					enableNextButton=true;
 
 					//Set New Level Up as Complete
 					PlayerPrefs.SetInt("levelNo",7);
@@ -2345,7 +2343,7 @@ public class deersMovementScript : MonoBehaviour {
 					//Game Over
 					stringForHuntComplete="Hunt Failed";
 					// This failure keeps levelNo, adds no cash and leaves Time.timeScale running.
-					disableNextButton=false;
+					enableNextButton=false;
 				}
 				// Placed after both branches, so shooting_Script sees the hunt as over whichever
 				// outcome was taken.
@@ -2390,7 +2388,7 @@ public class deersMovementScript : MonoBehaviour {
 
 					//Game Over
 					stringForHuntComplete="Hunt Complete";
-					disableNextButton=true;
+					enableNextButton=true;
 
 
 					//Set New Level Up as Complete
@@ -2424,7 +2422,7 @@ public class deersMovementScript : MonoBehaviour {
 					stringForHuntComplete="Hunt Failed";
 					// This failure leaves levelNo and totalCash unchanged and does not freeze
 					// time.
-					disableNextButton=false;
+					enableNextButton=false;
 				}
 				shooting_Script.huntStatus=false;
 				Debug.Log("level Complete");
@@ -2462,7 +2460,7 @@ public class deersMovementScript : MonoBehaviour {
 
 					//Game Over
 					stringForHuntComplete="Hunt Complete";
-					disableNextButton=true;
+					enableNextButton=true;
 
 					//Set New Level Up as Complete
 					PlayerPrefs.SetInt("levelNo",9);
@@ -2491,7 +2489,7 @@ public class deersMovementScript : MonoBehaviour {
 					//Game Over
 					stringForHuntComplete="Hunt Failed";
 					// The failure branch of level 8 waits two seconds and saves no cash.
-					disableNextButton=false;
+					enableNextButton=false;
 				}
 
 				shooting_Script.huntStatus=false;
@@ -2539,7 +2537,7 @@ public class deersMovementScript : MonoBehaviour {
 
 					//Game Over
 					stringForHuntComplete="Hunt Complete";
-					disableNextButton=true;
+					enableNextButton=true;
 
 
 					//Set New Level Up as Complete
@@ -2571,7 +2569,7 @@ public class deersMovementScript : MonoBehaviour {
 					stringForHuntComplete="Hunt Failed";
 					// In levels 9 and 10 the failure branch still adds reward and shot bonuses to
 					// totalCash, as playRunAnimationDeer does.
-					disableNextButton=false;
+					enableNextButton=false;
 
 					//getting Values from shared Prefernce
 					resultingCash=reward+cashForLegShot+cashForBodyShot+cashForHeadShot;
@@ -2630,7 +2628,7 @@ public class deersMovementScript : MonoBehaviour {
 					stringForHuntComplete="Hunt Complete";
 					// The completion branch writes levelNo and then saves cash the same way as the
 					// earlier levels.
-					disableNextButton=true;
+					enableNextButton=true;
 
 
 					//Set New Level Up as Complete
@@ -2658,7 +2656,7 @@ public class deersMovementScript : MonoBehaviour {
 					//Game Over
 					stringForHuntComplete="Hunt Failed";
 					// This failure adds the hunt's cash but leaves time running.
-					disableNextButton=false;
+					enableNextButton=false;
 
 					//getting Values from shared Prefernce
 					resultingCash=reward+cashForLegShot+cashForBodyShot+cashForHeadShot;

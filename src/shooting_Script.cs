@@ -568,7 +568,7 @@ public class shooting_Script : MonoBehaviour
 				this.Invoke("onceDelay", 0.3f);
 			}
 
-			if (deersMovementScript.disableNextButton)
+			if (deersMovementScript.enableNextButton)
 			{
 				if (this.once)
 				{

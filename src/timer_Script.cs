@@ -134,7 +134,7 @@ public class timer_Script : MonoBehaviour
 			}
 
 			deersMovementScript.stringForHuntComplete = "Hunt Failed";
-			deersMovementScript.disableNextButton = false;
+			deersMovementScript.enableNextButton = false;
 			shooting_Script.huntStatus = false;
 			deersMovementScript.resultingCash = deersMovementScript.reward + deersMovementScript.cashForLegShot + deersMovementScript.cashForBodyShot + deersMovementScript.cashForHeadShot;
 		}
