@@ -1,7 +1,4 @@
 using System;
-using System.Collections;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class animationScript : UnityEngine.MonoBehaviour
@@ -16,12 +13,9 @@ public class animationScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(animation);
-		while (enumerator.MoveNext())
+		foreach (UnityEngine.AnimationState animationState in animation)
 		{
-			UnityEngine.AnimationState animationState = (UnityEngine.AnimationState)enumerator.Current;
 			animationState.speed = 0.5f;
-			UnityRuntimeServices.Update(enumerator, animationState);
 		}
 		if (UnityEngine.Input.GetKey("w"))
 		{
