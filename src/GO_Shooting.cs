@@ -29,40 +29,36 @@ public class GO_Shooting : MonoBehaviour
 	public virtual void Update()			
 	{
 		
-		if(((shootbuttonFlag)) && (((Input.touches)).Length > 0))
+		if(shootbuttonFlag && Input.touches.Length > 0)
 		{
-			checked
+			int i = 0;
+			Touch[] touches = Input.touches;
+			while (i < touches.Length)
 			{
-				int i = 0;
-				Touch[] touches = Input.touches;
-				int num = touches.Length;
-				while (i < num)
+				Touch touch = touches[i];
+				if (touch.phase == TouchPhase.Began && shootButton.HitTest(touch.position, null) && !(Time.time <= nextFire))
 				{
-					Touch touch = touches[i];
-					if (((touch.phase == TouchPhase.Began)) && (((shootButton)).HitTest(((Vector3)(touch.position)), null)) && !(Time.time <= nextFire))
-					{
-						nextFire = Time.time + fireRate;
-						fingerCount1++;
-					}
-					else
-					{
-						// Any touch that does not qualify resets the count, so the count can only
-						// end at one when the last touch in the array qualifies.
-						fingerCount1 = 0;
-					}
-					i++;
+					nextFire = Time.time + fireRate;
+					fingerCount1++;
 				}
+				else
+				{
+					// Any touch that does not qualify resets the count, so the count can only
+					// end at one when the last touch in the array qualifies.
+					fingerCount1 = 0;
+				}
+				i++;
 			}
-			if ((fingerCount1) == (1))
+			if (fingerCount1 == 1)
 			{
-				((shootButtonSelector)).enabled = true;
-				((shootButton)).enabled = false;
+				shootButtonSelector.enabled = true;
+				shootButton.enabled = false;
 				GameObject.Find("Main Camera").GetComponent("shooting_Script").SendMessage("instentiateBulletForFire");
 			}
 			else
 			{
-				((shootButtonSelector)).enabled = false;
-				((shootButton)).enabled = true;
+				shootButtonSelector.enabled = false;
+				shootButton.enabled = true;
 				Debug.Log("shoot button enabled");
 			}
 		}

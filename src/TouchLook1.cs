@@ -22,17 +22,15 @@ public class TouchLook1 : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.Input.touches.Length > 0)
 		{
-			int i = 0;
 			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
 
-			for (int ix = touches.Length; i < ix; i++)
+			for (int i = 0; i < touches.Length; i++)
 			{
 				if (touches[i].phase == UnityEngine.TouchPhase.Moved)
 				{
 					if (! shootButton.HitTest(touches[i].position) && ! joystickMovePosition.HitTest(touches[i].position) && ! joystickBasePosition.HitTest(touches[i].position))
 					{
-						UnityEngine.Vector2 vector = touches[i].deltaPosition;
-						delta = vector;
+						delta = touches[i].deltaPosition;
 						rotationZ = delta.x * sensitivityX * UnityEngine.Time.deltaTime;
 						rotationZ = (! invertX) ? rotationZ : -rotationZ;
 						rotationX = delta.y * sensitivityY * UnityEngine.Time.deltaTime;

@@ -35,18 +35,13 @@ public class mainMenu_Script : MonoBehaviour
 	public virtual void Awake()
 	{
 		soundObj = GameObject.FindGameObjectsWithTag("soundobj");
-		checked
+		// Counts the found objects one by one, so gameObjectCounter ends equal to
+		// soundObj.Length.
+		for (int i = 0; i < soundObj.Length; i++)
 		{
-			GameObject[] objArray = soundObj;
-			int num = objArray.Length;
-			// Counts the found objects one by one, so gameObjectCounter ends equal to
-			// soundObj.Length.
-			for (int i = 0; i < num; i++)
-			{
-				gameObjectCounter++;
-			}
-			Debug.Log(gameObjectCounter);
+			gameObjectCounter++;
 		}
+		Debug.Log(gameObjectCounter);
 	}
 	
 	public virtual void Start()
@@ -60,15 +55,12 @@ public class mainMenu_Script : MonoBehaviour
 		{
 			Application.Quit();
 		}
-		checked
+		// Destroys from the last index down to index 1: with three found, indexes 2 and 1 go
+		// and the counter drops to 1, so the loop does nothing on later frames.
+		for (int i = gameObjectCounter; i >= 2; i--)
 		{
-			// Destroys from the last index down to index 1: with three found, indexes 2 and 1 go
-			// and the counter drops to 1, so the loop does nothing on later frames.
-			for (int i = gameObjectCounter; i >= 2; i--)
-			{
-				UnityEngine.Object.Destroy(soundObj[i - 1]);
-				gameObjectCounter--;
-			}
+			UnityEngine.Object.Destroy(soundObj[i - 1]);
+			gameObjectCounter--;
 		}
 	}
 	
@@ -96,7 +88,7 @@ public class mainMenu_Script : MonoBehaviour
 		else
 		{
 			GUI.DrawTexture(new Rect(0, 0, scale.x + originalWidth, scale.y + originalHeight), background);
-			GUI.Label(new Rect((scale.x + originalWidth/2) - 800, (scale.y + originalHeight/2) - 720, 600, 600), (PlayerPrefs.GetInt("totalCash")).ToString(), labelFont);
+			GUI.Label(new Rect((scale.x + originalWidth/2) - 800, (scale.y + originalHeight/2) - 720, 600, 600), PlayerPrefs.GetInt("totalCash").ToString(), labelFont);
 			GUI.skin = playGameSkin;
 			if (GUI.Button(new Rect((scale.x + originalWidth/2) + 260, (scale.y + originalHeight/2) - 240, 760, 200), ""))
 			{
