@@ -11,7 +11,7 @@ public class LoadingScript : MonoBehaviour
 	// Use this for initialization
 	public virtual void  Start (){
 	print("LoadingScene yield wait End");
-	AsyncOperation asyncOperation = Application.LoadLevelAsync("gamePlayScene");
+	Application.LoadLevelAsync("gamePlayScene");
 	}
 	
 	

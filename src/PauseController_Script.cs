@@ -71,10 +71,10 @@ public class PauseController_Script : MonoBehaviour
 			{
 				GameObject.Find("otherSounds").SendMessage("buttonHitSound");
 				resumed = true;
-				((shooting_Script)objectWithShootingScript.GetComponent(typeof(shooting_Script))).enabled = true;
+				objectWithShootingScript.GetComponent<shooting_Script>().enabled = true;
 				shootButon.SetActive(true);
-				((CameraZooming_Script)objectWithZoomingScript.GetComponent(typeof(CameraZooming_Script))).enabled = true;
-				((timer_Script)objectWithZoomingScript.GetComponent(typeof(timer_Script))).enabled = true;
+				objectWithZoomingScript.GetComponent<CameraZooming_Script>().enabled = true;
+				objectWithZoomingScript.GetComponent<timer_Script>().enabled = true;
 				joystickObject.SetActive(true);
 				gamePlayBackground.SetActive(true);
 				GO_Shooting.shootbuttonFlag = true;
@@ -124,10 +124,10 @@ public class PauseController_Script : MonoBehaviour
 				if(GameObject.Find("otherSounds"))
 					GameObject.Find("otherSounds").SendMessage("buttonHitSound");
 				paused = true;
-				((shooting_Script)objectWithShootingScript.GetComponent(typeof(shooting_Script))).enabled = false;
+				objectWithShootingScript.GetComponent<shooting_Script>().enabled = false;
 				shootButon.SetActive(false);
-				((CameraZooming_Script)objectWithZoomingScript.GetComponent(typeof(CameraZooming_Script))).enabled = false;
-				((timer_Script)objectWithZoomingScript.GetComponent(typeof(timer_Script))).enabled = false;
+				objectWithZoomingScript.GetComponent<CameraZooming_Script>().enabled = false;
+				objectWithZoomingScript.GetComponent<timer_Script>().enabled = false;
 				joystickObject.SetActive(false);
 				gamePlayBackground.SetActive(false);
 				GO_Shooting.shootbuttonFlag = false;

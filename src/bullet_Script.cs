@@ -29,7 +29,7 @@ public class bullet_Script : UnityEngine.MonoBehaviour
 	{
 		if (fired)
 		{
-			UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
+			UnityEngine.RaycastHit raycastHit;
 
 			if (UnityEngine.Physics.Raycast(transform.position, transform.forward, out raycastHit))
 			{
@@ -91,12 +91,11 @@ public class bullet_Script : UnityEngine.MonoBehaviour
 		{
 			if (hit.collider.tag == "upperBody")
 			{
-				if (! ((iamdie)hit.collider.gameObject.transform.parent.GetComponent(typeof(iamdie))).iamdead)
+				if (! hit.collider.gameObject.transform.parent.GetComponent<iamdie>().iamdead)
 				{
-					((iamdie)hit.collider.gameObject.transform.parent.GetComponent(typeof(iamdie))).iamdead = true;
+					hit.collider.gameObject.transform.parent.GetComponent<iamdie>().iamdead = true;
 					shooting_Script.killedDeerCount++;
-					int num = levelNo;
-					if (num == 10)
+					if (levelNo == 10)
 					{
 						if (hit.transform.name == "brown1")
 						{
@@ -120,40 +119,39 @@ public class bullet_Script : UnityEngine.MonoBehaviour
 			{
 				if (hit.collider.tag == "headshot")
 				{
-					if (! ((iamdie)hit.collider.gameObject.transform.parent.GetComponent(typeof(iamdie))).iamdead)
+					if (! hit.collider.gameObject.transform.parent.GetComponent<iamdie>().iamdead)
 					{
-						((iamdie)hit.collider.gameObject.transform.parent.GetComponent(typeof(iamdie))).iamdead = true;
+						hit.collider.gameObject.transform.parent.GetComponent<iamdie>().iamdead = true;
 						shooting_Script.killedDeerCount++;
-						int num2 = levelNo;
-						if (num2 == 6)
+						if (levelNo == 6)
 						{
 							if (hit.transform.name == "brown1")
 							{
 								deersMovementScript.flagForSpecificHit = true;
 							}
 						}
-						else if (num2 == 7)
+						else if (levelNo == 7)
 						{
 							if (hit.transform.name == "white1")
 							{
 								deersMovementScript.flagForSpecificHit = true;
 							}
 						}
-						else if (num2 == 8)
+						else if (levelNo == 8)
 						{
 							if (hit.transform.name == "blak1")
 							{
 								deersMovementScript.flagForSpecificHit = true;
 							}
 						}
-						else if (num2 == 9)
+						else if (levelNo == 9)
 						{
 							if (hit.transform.name == "blak1")
 							{
 								deersMovementScript.flagForSpecificHit = true;
 							}
 						}
-						else if (num2 == 10)
+						else if (levelNo == 10)
 						{
 							if (hit.transform.name == "blak1" || hit.transform.name == "brown1" || hit.transform.name == "white1")
 							{
@@ -171,10 +169,6 @@ public class bullet_Script : UnityEngine.MonoBehaviour
 	}
 
 	public virtual void Main()
-	{
-	}
-
-	static bullet_Script()
 	{
 	}
 }

@@ -11,8 +11,7 @@ public class hitPoint_Script : MonoBehaviour
 	public static RaycastHit hit;
 	public virtual void  Update ()
 	{
-		bool hasHit = false;
-		hasHit = Physics.SphereCast(transform.position, 0.2f, transform.forward * speed ,out hit);
+		bool hasHit = Physics.SphereCast(transform.position, 0.2f, transform.forward * speed ,out hit);
 		if(hasHit)
 		{	
 			

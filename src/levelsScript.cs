@@ -49,8 +49,8 @@ public class levelsScript : MonoBehaviour
 		// This is the background Texture
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelBackground);
 		// Copy the current GUI matrix so we can restore it at the end of this function
-		scale.x = (float)Screen.width / originalWidth;		
-		scale.y = (float)Screen.height / originalHeight;		
+		scale.x = Screen.width / originalWidth;		
+		scale.y = Screen.height / originalHeight;		
 		scale.z = 1;										
 		Matrix4x4 tmp = GUI.matrix;						
 		GUI.skin = skin;

@@ -32,8 +32,8 @@ public class notificationScript : MonoBehaviour
 
     public void OnGUI()
     {
-        scale.x = (float)Screen.width / originalWidth;
-        scale.y = (float)Screen.height / originalHeight;
+        scale.x = Screen.width / originalWidth;
+        scale.y = Screen.height / originalHeight;
         scale.z = 1;
         Matrix4x4 tmp = GUI.matrix;
         GUI.skin = skin;

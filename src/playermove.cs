@@ -14,7 +14,7 @@ public class playermove : MonoBehaviour
 
     public void Update()
     {
-        CharacterController controller = (CharacterController)this.GetComponent(typeof(CharacterController));
+        CharacterController controller = this.GetComponent<CharacterController>();
         if (controller.isGrounded)
         {
             moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
