@@ -19,7 +19,7 @@ public class mainMenu_Script : MonoBehaviour
 	public	GUISkin		soundEnableSkin;
 	public	Texture		background;
 	public	Texture		credittexture;
-	private	bool		flag;
+	private	bool		showCredits;
 	public	GUIStyle	labelFont;
 	public	GUIStyle	muteSound;
 	public	GUIStyle	changeGunButton;
@@ -77,12 +77,12 @@ public class mainMenu_Script : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUI.skin.button.fontSize=30;
 		
-		if (flag)
+		if (showCredits)
 		{
 			GUI.DrawTexture(new Rect(0, 0, scale.x + originalWidth, scale.y + originalHeight), credittexture);
 			if (GUI.Button(new Rect((scale.x + originalWidth/2) - 1000, (scale.y + originalHeight/2) + 550, 128, 128), "", creditsSkin.GetStyle("back")))
 			{
-				flag = false;
+				showCredits = false;
 			}
 		}
 		else
