@@ -49,7 +49,4 @@ public class AnimateLoadingSprite : MonoBehaviour
 		GetComponent<Renderer>().material.SetTextureOffset ("_MainTex", offset);
 		GetComponent<Renderer>().material.SetTextureScale  ("_MainTex", size);
 	}
-	
-	public virtual void  Main (){
-	}
 }

@@ -108,8 +108,4 @@ private Vector3 scale;
 			// place before this method ran.
 			GUI.matrix = svMat; // restore matrix
 	}
-	
-	
-    public virtual void  Main (){
-    }
 }

@@ -13,9 +13,4 @@ public class LoadingScript : MonoBehaviour
 	print("LoadingScene yield wait End");
 	Application.LoadLevelAsync("gamePlayScene");
 	}
-	
-	
-	
-	public virtual void  Main (){
-	}
 }

@@ -240,7 +240,4 @@ public class MoreGames_Script : MonoBehaviour
                return true;
          return false;
 	}
-	
-	public virtual void  Main (){
-	}
 }

@@ -41,8 +41,4 @@ public class TouchLook1 : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

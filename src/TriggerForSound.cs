@@ -64,8 +64,4 @@ public class TriggerForSound : UnityEngine.MonoBehaviour
 	public virtual void setLooptrue()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -40,8 +40,4 @@ public class animationScript : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -167,8 +167,4 @@ public class bullet_Script : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,6 +16,4 @@ public partial class iamdie : UnityEngine.MonoBehaviour
     => iamdead = false;
 
     public virtual void Update() { }
-
-    public virtual void Main() { }
 }

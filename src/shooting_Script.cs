@@ -711,8 +711,4 @@ public class shooting_Script : MonoBehaviour
 			shooting_Script.gunRange = 60;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

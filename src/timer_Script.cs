@@ -146,8 +146,4 @@ public class timer_Script : MonoBehaviour
 		GUI.Label(new Rect(scale.x + this.originalWidth / 2 - 770, scale.y + this.originalHeight / 2 - 600, 200, 200), this.text, labelFont);
 		GUI.matrix = matrix;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

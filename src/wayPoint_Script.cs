@@ -59,8 +59,4 @@ public class wayPoint_Script : MonoBehaviour
         startPoint = endPoint;
         endPoint = waypoints[targetwaypoint].position;
     }
-
-    public virtual void Main()
-    {
-    }
 }
