@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9-17: the hunt in gamePlayScene, played through the example with touches and clicks.
+// The hunt in gamePlayScene, played through the example with touches and clicks.
 public class HuntTests
 {
 	private static int Pref(string key) => PlayerPrefs.GetInt(key);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-8: the screens before the hunt, run through the example's scenes as a user would.
+// The screens before the hunt, run through the example's scenes as a user would.
 public class MenuTests
 {
 	private static int Pref(string key) => PlayerPrefs.GetInt(key);

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 18-23: scope, touch look, hit marker, player movement and the walkers in gamePlayScene.
+// Scope, touch look, hit marker, player movement and the walkers in gamePlayScene.
 public class PlayTests
 {
 	private static Camera Camera => GameObject.Find("Main Camera").GetComponent<Camera>();
